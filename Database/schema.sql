@@ -1,0 +1,16 @@
+-- The tables and columns the console and the scanning service read or write, and the rows they need to start.
+
+-- Web users of the console and their permissions.
+CREATE TABLE tblWebUsers (
+  WebUserID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Username TEXT NOT NULL UNIQUE COLLATE NOCASE,
+  DarkMode INTEGER NOT NULL DEFAULT 0,
+  MenuHeight INTEGER NOT NULL DEFAULT 60,
+  NavigationLeftWidth INTEGER NOT NULL DEFAULT 250,
+  AgentID INTEGER
+);
+CREATE TABLE tblWebUserPermissions (
+  WebUserID INTEGER NOT NULL,
+  Permission TEXT NOT NULL COLLATE NOCASE,
+  PRIMARY KEY (WebUserID, Permission)
+);
