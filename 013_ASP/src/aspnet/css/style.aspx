@@ -1,4 +1,4 @@
-<%@Page Language="C#" ResponseEncoding="utf-8" EnableViewState="false" EnableEventValidation="false" AutoEventWireup="false" EnableSessionState="ReadOnly" ValidateRequestMode="Disabled" %>
+<%@Page Language="C#" ResponseEncoding="utf-8" EnableViewState="false" EnableEventValidation="false" AutoEventWireup="false" EnableSessionState="ReadOnly" %>
 <% Response.AddHeader("Content-Type", "text/css"); Response.Expires = 10080;    bool darktheme = LS.User.Current().DarkMode; %>
 <% if (darktheme) {%>
     :root {

@@ -1,0 +1,12 @@
+using System.Text.RegularExpressions;
+using LS.Enums;
+
+namespace LS.Models
+{
+    public class WebUser
+    {
+        /// <summary>The permission's name in words, as the no-access page shows it.</summary>
+        public static string GetPermissionDescription(Permission permission) =>
+            Regex.Replace(permission.ToString().Replace('_', ' '), "(?<=[a-z])(?=[A-Z])", " ");
+    }
+}

@@ -1,0 +1,5 @@
+// Namespaces the pages import with a using directive and take no type from.
+namespace RalvorixWebControls { }
+namespace RalvorixHelpDesk.controls { }
+namespace RalvorixHelpDesk.database { }
+namespace App_Code { }
