@@ -14,3 +14,15 @@ CREATE TABLE tblWebUserPermissions (
   Permission TEXT NOT NULL COLLATE NOCASE,
   PRIMARY KEY (WebUserID, Permission)
 );
+
+-- Asset relations and report pages.
+
+-- Knowledge base pages.
+
+-- Configuration overview and dashboard configuration pages.
+
+-- Dashboard widgets.
+
+-- Server options, scanning server actions and feature error pages.
+
+-- Help desk actions and help desk e-mail configuration pages.
