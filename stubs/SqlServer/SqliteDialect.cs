@@ -20,10 +20,17 @@ namespace SqlServer
         public static string ConnectionString(string name)
         {
             var setting = ConfigurationManager.ConnectionStrings[name];
+            if (setting == null && string.IsNullOrEmpty(Environment.GetEnvironmentVariable("RALVORIX_DB")))
+                throw new ConfigurationErrorsException("Connection string '" + name + "' is missing.");
+            return Resolve(setting?.ConnectionString);
+        }
+
+        /// <summary>Points a connection string at the database file: RALVORIX_DB when set, else its Data Source, a relative path taken from the app's base folder.</summary>
+        public static string Resolve(string connectionString)
+        {
             var file = Environment.GetEnvironmentVariable("RALVORIX_DB");
             if (!string.IsNullOrEmpty(file)) return "Data Source=" + file + ";Version=3";
-            if (setting == null) throw new ConfigurationErrorsException("Connection string '" + name + "' is missing.");
-            var builder = new DbConnectionStringBuilder { ConnectionString = setting.ConnectionString };
+            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
             var source = Convert.ToString(builder["Data Source"]);
             if (!Path.IsPathRooted(source))
                 builder["Data Source"] = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, source));
