@@ -16,6 +16,26 @@ CREATE TABLE tblWebUserPermissions (
 );
 
 -- Asset relations and report pages.
+CREATE TABLE tblAssets (
+  AssetID INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetName TEXT NOT NULL
+);
+CREATE TABLE tblAssetRelationTypes (
+  RelationTypeID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Name TEXT NOT NULL,
+  Kind INTEGER NOT NULL
+);
+CREATE TABLE tblAssetRelations (
+  ParentAssetID INTEGER NOT NULL,
+  ChildAssetID INTEGER NOT NULL,
+  RelationTypeID INTEGER NOT NULL
+);
+CREATE TABLE tblAssetUserRelations (
+  AssetID INTEGER NOT NULL,
+  Username TEXT NOT NULL,
+  RelationTypeID INTEGER NOT NULL,
+  EndDate TEXT
+);
 
 -- Knowledge base pages.
 
