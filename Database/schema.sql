@@ -36,6 +36,11 @@ CREATE TABLE tblAssetUserRelations (
   RelationTypeID INTEGER NOT NULL,
   EndDate TEXT
 );
+CREATE TABLE tsysReports (
+  ReportID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ReportTitle TEXT NOT NULL,
+  ReportQuery TEXT NOT NULL
+);
 
 -- Knowledge base pages.
 
