@@ -18,6 +18,29 @@ CREATE TABLE tblWebUserPermissions (
 -- Asset relations and report pages.
 
 -- Knowledge base pages.
+-- Help desk setup: one row, loaded into Application["hdsetup"] at application start.
+CREATE TABLE htblsetup (
+  maxkbarticles INTEGER NOT NULL
+);
+INSERT INTO htblsetup (maxkbarticles) VALUES (10);
+CREATE TABLE htblkbcategories (
+  categoryid INTEGER PRIMARY KEY AUTOINCREMENT,
+  name TEXT NOT NULL COLLATE NOCASE
+);
+CREATE TABLE htblkb (
+  kbid INTEGER PRIMARY KEY AUTOINCREMENT,
+  categoryid INTEGER NOT NULL,
+  title TEXT NOT NULL,
+  text TEXT NOT NULL DEFAULT '',
+  created TEXT NOT NULL,
+  modified TEXT NOT NULL
+);
+CREATE TABLE htblkbattachments (
+  attachmentid INTEGER PRIMARY KEY AUTOINCREMENT,
+  kbid INTEGER NOT NULL,
+  filename TEXT NOT NULL,
+  data BLOB NOT NULL
+);
 
 -- Configuration overview and dashboard configuration pages.
 

@@ -3,3 +3,4 @@ namespace RalvorixWebControls { }
 namespace RalvorixHelpDesk.controls { }
 namespace RalvorixHelpDesk.database { }
 namespace App_Code { }
+namespace LS.Data { }

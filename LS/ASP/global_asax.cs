@@ -13,6 +13,7 @@ namespace ASP
     {
         protected void Application_Start(object sender, EventArgs e)
         {
+            Application["hdsetup"] = LS.DB.ExecuteDataset("SELECT * FROM htblsetup");
         }
     }
 }
