@@ -5,3 +5,4 @@ namespace RalvorixHelpDesk.database { }
 namespace App_Code { }
 namespace LS.HelperCode { }
 namespace LS.ServiceModels { }
+namespace LS.Data { }
