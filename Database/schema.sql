@@ -20,6 +20,9 @@ CREATE TABLE tblWebUserPermissions (
 -- Knowledge base pages.
 
 -- Configuration overview and dashboard configuration pages.
+CREATE TABLE tblLicense (
+  LicenseKey TEXT
+);
 
 -- Dashboard widgets.
 
