@@ -23,6 +23,18 @@ CREATE TABLE tblWebUserPermissions (
 CREATE TABLE tblLicense (
   LicenseKey TEXT
 );
+CREATE TABLE tblAgentLicenses (
+  LicenseKey TEXT,
+  Agents INTEGER
+);
+CREATE TABLE tblApiKeys (
+  Name TEXT NOT NULL
+);
+CREATE TABLE tsysASServers (
+  Servername TEXT NOT NULL,
+  Version TEXT,
+  Listenport INTEGER
+);
 
 -- Dashboard widgets.
 
