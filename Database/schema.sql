@@ -31,9 +31,19 @@ CREATE TABLE tblApiKeys (
   Name TEXT NOT NULL
 );
 CREATE TABLE tsysASServers (
-  Servername TEXT NOT NULL,
-  Version TEXT,
-  Listenport INTEGER
+  Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
+  Listenport INTEGER NOT NULL DEFAULT 9524,
+  Version TEXT
+);
+CREATE TABLE tblDashboardSettings (
+  Setting TEXT NOT NULL,
+  Value TEXT
+);
+CREATE TABLE tblDashboardPages (
+  PageID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Pagename TEXT NOT NULL,
+  Pageimage TEXT,
+  ReportPage INTEGER NOT NULL DEFAULT 0
 );
 
 -- Dashboard widgets.
