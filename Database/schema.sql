@@ -68,6 +68,31 @@ CREATE TABLE htblkbattachments (
 );
 
 -- Configuration overview and dashboard configuration pages.
+CREATE TABLE tblLicense (
+  LicenseKey TEXT
+);
+CREATE TABLE tblAgentLicenses (
+  LicenseKey TEXT,
+  Agents INTEGER
+);
+CREATE TABLE tblApiKeys (
+  Name TEXT NOT NULL
+);
+CREATE TABLE tsysASServers (
+  Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
+  Listenport INTEGER NOT NULL DEFAULT 9524,
+  Version TEXT
+);
+CREATE TABLE tblDashboardSettings (
+  Setting TEXT NOT NULL,
+  Value TEXT
+);
+CREATE TABLE tblDashboardPages (
+  PageID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Pagename TEXT NOT NULL,
+  Pageimage TEXT,
+  ReportPage INTEGER NOT NULL DEFAULT 0
+);
 
 -- Dashboard widgets.
 
