@@ -78,11 +78,6 @@ CREATE TABLE tblAgentLicenses (
 CREATE TABLE tblApiKeys (
   Name TEXT NOT NULL
 );
-CREATE TABLE tsysASServers (
-  Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
-  Listenport INTEGER NOT NULL DEFAULT 9524,
-  Version TEXT
-);
 CREATE TABLE tblDashboardSettings (
   Setting TEXT NOT NULL,
   Value TEXT
@@ -103,7 +98,8 @@ CREATE TABLE tblDashboardPages (
 -- Scan servers; the service's API listen port comes from this server's row.
 CREATE TABLE tsysASServers (
   Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
-  Listenport INTEGER
+  Listenport INTEGER,
+  Version TEXT
 );
 -- The global config row; MigrateToNetworkDiscovery is set while the installation migrates to Network Discovery.
 CREATE TABLE tsysConfig (
