@@ -3,3 +3,10 @@ namespace RalvorixWebControls { }
 namespace RalvorixHelpDesk.controls { }
 namespace RalvorixHelpDesk.database { }
 namespace App_Code { }
+namespace Ralvorix.Accountability.Group { }
+namespace Ralvorix.AssetCredentials { }
+namespace Ralvorix.Discovery { }
+namespace Ralvorix.Localization { }
+namespace Ralvorix.Permissions { }
+namespace Ralvorix.SharedActionPanel { }
+namespace Ralvorix.Web.UserProfile { }
