@@ -24,5 +24,76 @@ CREATE TABLE tblWebUserPermissions (
 -- Dashboard widgets.
 
 -- Server options, scanning server actions and feature error pages.
+-- Scan servers: each server's options (columns named as the server options page's fields) and the
+-- installation-wide tasks it performs (IoMT cleanup, credential-free recognition, warranty tracking).
+CREATE TABLE tsysASServers (
+  Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
+  Listenport INTEGER NOT NULL DEFAULT 9524,
+  IomtCleanup INTEGER NOT NULL DEFAULT 0,
+  EnableAssetRecognition INTEGER,
+  EnableWarrantyScanning INTEGER NOT NULL DEFAULT 0,
+  MAKEACTIVE INTEGER NOT NULL DEFAULT 1, MAKEACTIVEINDIRECT INTEGER NOT NULL DEFAULT 0,
+  NACOMP INTEGER NOT NULL DEFAULT 0, NACOMPDAYS INTEGER NOT NULL DEFAULT 90,
+  DELCOMP INTEGER NOT NULL DEFAULT 0, DELCOMPDAYS INTEGER NOT NULL DEFAULT 180,
+  NonActiveAssetRadarComp INTEGER NOT NULL DEFAULT 0, NonActiveAssetRadarCompDays INTEGER NOT NULL DEFAULT 90,
+  DelAssetRadarComp INTEGER NOT NULL DEFAULT 0, DelAssetRadarDays INTEGER NOT NULL DEFAULT 180,
+  NonActiveAssetRadarCompUnknownOnly INTEGER NOT NULL DEFAULT 0, NonActiveAssetRadarCompUnknownOnlyDays INTEGER NOT NULL DEFAULT 90,
+  DelAssetRadarCompUnknownOnly INTEGER NOT NULL DEFAULT 0, DelAssetRadarCompUnknownOnlyDays INTEGER NOT NULL DEFAULT 180,
+  RMADCOMP INTEGER NOT NULL DEFAULT 0, NAADCOMP INTEGER NOT NULL DEFAULT 0, RMDICOMP INTEGER NOT NULL DEFAULT 0, NADICOMP INTEGER NOT NULL DEFAULT 0,
+  DELSCCMCOMP INTEGER NOT NULL DEFAULT 0, DELSCCMCOMPDAYS INTEGER NOT NULL DEFAULT 180,
+  RMADUSER INTEGER NOT NULL DEFAULT 0, RMDIUSER INTEGER NOT NULL DEFAULT 0, RemoveNotFoundAdGroups INTEGER NOT NULL DEFAULT 0,
+  RemoveNotFoundAzureAdUsers INTEGER NOT NULL DEFAULT 0, RemoveDisabledAzureAdUsers INTEGER NOT NULL DEFAULT 0, RemoveNotFoundAzureAdGroups INTEGER NOT NULL DEFAULT 0,
+  DELHIST INTEGER NOT NULL DEFAULT 0, DELHISTDAYS INTEGER NOT NULL DEFAULT 365,
+  DELEVENTDAYS INTEGER NOT NULL DEFAULT 90, DELSYSLOGDAYS INTEGER NOT NULL DEFAULT 90, DELLOGONINFO INTEGER NOT NULL DEFAULT 90,
+  DELUptimeDays INTEGER NOT NULL DEFAULT 90, DELDEPLOYMENTLOGDAYS INTEGER NOT NULL DEFAULT 90, delconfigurationlogdays INTEGER NOT NULL DEFAULT 90,
+  delloginlogdays INTEGER NOT NULL DEFAULT 90, delPerformanceCounterDays INTEGER NOT NULL DEFAULT 90, delWindowsClusterLogsDays INTEGER NOT NULL DEFAULT 90,
+  delHyperVLogsDays INTEGER NOT NULL DEFAULT 90, DelAssetRadarLogDays INTEGER NOT NULL DEFAULT 90, DelLapsDays INTEGER NOT NULL DEFAULT 90,
+  UniTableCleanupDays INTEGER NOT NULL DEFAULT 30,
+  CleanSoftwareUnis INTEGER NOT NULL DEFAULT 0, CleanAssetServiceUnis INTEGER NOT NULL DEFAULT 0, CleanBootConfigurationUnis INTEGER NOT NULL DEFAULT 0,
+  CleanExtendedDisplayUnis INTEGER NOT NULL DEFAULT 0, CleanFeatureUnis INTEGER NOT NULL DEFAULT 0, CleanGroupUnis INTEGER NOT NULL DEFAULT 0,
+  CleanQuickFixEngineeringUnis INTEGER NOT NULL DEFAULT 0, CleanShareUnis INTEGER NOT NULL DEFAULT 0, CleanAutorunUnis INTEGER NOT NULL DEFAULT 0,
+  CleanDriverUnis INTEGER NOT NULL DEFAULT 0,
+  IomtCleanupDays INTEGER NOT NULL DEFAULT 90,
+  KEEPSCANLOGS INTEGER NOT NULL DEFAULT 0, DELETESCANLOGS INTEGER NOT NULL DEFAULT 0, KEEPSCANLOGSDAYS INTEGER NOT NULL DEFAULT 30,
+  enableProxy INTEGER NOT NULL DEFAULT 0, proxyName TEXT, proxyPort INTEGER NOT NULL DEFAULT 8080, ProxyTimeout INTEGER NOT NULL DEFAULT 100,
+  enableProxyAuth INTEGER NOT NULL DEFAULT 0, proxyLogin TEXT, ProxyPassword TEXT, ProxyPasswordHash TEXT, proxyDomain TEXT,
+  chkscanevwarning INTEGER NOT NULL DEFAULT 0, chkscanevinformation INTEGER NOT NULL DEFAULT 0, chkscanevsuccess INTEGER NOT NULL DEFAULT 0, chkscanevfailure INTEGER NOT NULL DEFAULT 0,
+  ConcurrentThreads INTEGER NOT NULL DEFAULT 10, IPscanThreads INTEGER NOT NULL DEFAULT 10, MaxDeploymentThreads INTEGER NOT NULL DEFAULT 10,
+  NumberOfDevicesToSetInterfaceAsUplink INTEGER NOT NULL DEFAULT 4,
+  renamedComputerDetection INTEGER NOT NULL DEFAULT 1, renamedComputerDetectionWithoutMac INTEGER NOT NULL DEFAULT 0,
+  fallbackScanning INTEGER NOT NULL DEFAULT 0
+);
+-- The global config row: MigrateToNetworkDiscovery is set while migrating; EncryptionKey encrypts stored passwords and keys.
+CREATE TABLE tsysConfig (
+  MigrateToNetworkDiscovery DATETIME,
+  UseFileEncryption INTEGER NOT NULL DEFAULT 0,
+  EncryptionKey TEXT
+);
+INSERT INTO tsysConfig (MigrateToNetworkDiscovery) VALUES (NULL);
+-- Warranty API keys (key and secret encrypted, with the key's hash); Triggered asks the warranty job for a run outside its schedule.
+CREATE TABLE tsysWarrantyApiKey (
+  WarrantyApiKeyId INTEGER PRIMARY KEY AUTOINCREMENT,
+  Type TEXT NOT NULL,
+  Key TEXT, KeyHash TEXT, Secret TEXT, SecretHash TEXT,
+  Triggered INTEGER
+);
+INSERT INTO tsysWarrantyApiKey (Type) VALUES ('HP');
+-- Assets' serial numbers, their warranty look-ups, and the serials whose look-up failed.
+CREATE TABLE tblAssetCustom (
+  AssetID INTEGER PRIMARY KEY,
+  Serialnumber TEXT,
+  SystemSku TEXT,
+  Manufacturer TEXT
+);
+CREATE TABLE tblWarranty (
+  WarrantyId INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetId INTEGER NOT NULL,
+  LastWarrantySuccess DATETIME
+);
+CREATE TABLE tsysInvalidWarrantySerial (
+  InvalidWarrantySerialId INTEGER PRIMARY KEY AUTOINCREMENT,
+  Serialnumber TEXT NOT NULL,
+  Message TEXT
+);
 
 -- Help desk actions and help desk e-mail configuration pages.

@@ -2330,7 +2330,7 @@ namespace ASP
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void __BuildControlTree(@global::ASP.configuration_serveroptions_default_aspx __ctrl) {
+        private void __BuildControlTree(global::ASP.configuration_serveroptions_default_aspx __ctrl) {
             __ctrl.Title = "";
             __ctrl.MasterPageFile = "~/Configuration/Config.master";
             __ctrl.ResponseEncoding = "utf-8";

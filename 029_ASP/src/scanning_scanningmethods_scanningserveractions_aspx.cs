@@ -13,7 +13,7 @@ namespace ASP {
             // Turns off ASP.NET request validation for this page, so posted form values and query
             // strings containing markup reach the page code unchecked; any output of them must be
             // encoded.
-            ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
+            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

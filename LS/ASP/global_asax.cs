@@ -14,5 +14,13 @@ namespace ASP
         protected void Application_Start(object sender, EventArgs e)
         {
         }
+
+        /// <summary>The server options page is compiled as ~/configuration/ServerOptions/Default.aspx and also linked as Configuration/… and as its folder.</summary>
+        protected void Application_BeginRequest(object sender, EventArgs e)
+        {
+            var path = Request.AppRelativeCurrentExecutionFilePath;
+            if (path == "~/Configuration/ServerOptions/Default.aspx" || path == "~/Configuration/ServerOptions/" || path == "~/configuration/ServerOptions/")
+                Context.RewritePath("~/configuration/ServerOptions/Default.aspx", false);
+        }
     }
 }
