@@ -6,3 +6,10 @@ namespace App_Code { }
 namespace LS.HelperCode { }
 namespace LS.ServiceModels { }
 namespace LS.Data { }
+namespace Ralvorix.Accountability.Group { }
+namespace Ralvorix.AssetCredentials { }
+namespace Ralvorix.Discovery { }
+namespace Ralvorix.Localization { }
+namespace Ralvorix.Permissions { }
+namespace Ralvorix.SharedActionPanel { }
+namespace Ralvorix.Web.UserProfile { }

@@ -15,5 +15,13 @@ namespace ASP
         {
             Application["hdsetup"] = LS.DB.ExecuteDataset("SELECT * FROM htblsetup");
         }
+
+        /// <summary>The server options page is compiled as ~/configuration/ServerOptions/Default.aspx and also linked as Configuration/… and as its folder.</summary>
+        protected void Application_BeginRequest(object sender, EventArgs e)
+        {
+            var path = Request.AppRelativeCurrentExecutionFilePath;
+            if (path == "~/Configuration/ServerOptions/Default.aspx" || path == "~/Configuration/ServerOptions/" || path == "~/configuration/ServerOptions/")
+                Context.RewritePath("~/configuration/ServerOptions/Default.aspx", false);
+        }
     }
 }
