@@ -112,9 +112,9 @@ namespace PrineMex.SnmpScanning
                     // The next request starts after the last OID returned, before filtering, so
                     // the walk moves on even when a batch holds only OIDs outside the root.
                     previousOID = results.Last().Key.ToString();
-                    // The match is on the OID text containing the root, which keeps only entries
+                    // The match is on the OID text starting with the root, which keeps only entries
                     // from the requested subtree.
-                    results = results.Where(e => e.Key.ToString().Contains(root))
+                    results = results.Where(e => e.Key.ToString().StartsWith(root + "."))
                         .ToDictionary(x => x.Key, x => x.Value);
                     result.AddRange(results);
                 }

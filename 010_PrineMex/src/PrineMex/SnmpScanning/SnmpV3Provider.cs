@@ -8,6 +8,7 @@ using PrineMex.Domain;
 using PrineMex.Utilities;
 using PrineMex.Utilities.SNMP;
 using SnmpSharpNet;
+using Oid = SnmpSharpNet.Oid;
 
 namespace PrineMex.SnmpScanning
 {
