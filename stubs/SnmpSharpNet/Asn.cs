@@ -60,7 +60,6 @@ namespace SnmpSharpNet
         private byte[] data;
         public OctetString() { data = new byte[0]; }
         public OctetString(byte[] value) { data = value ?? new byte[0]; }
-        public OctetString(string value) { Set(value); }
         public int Length => data.Length;
         public byte[] ToArray() => (byte[])data.Clone();
         public void Set(string value) { data = Encoding.UTF8.GetBytes(value ?? string.Empty); }
@@ -110,8 +109,6 @@ namespace SnmpSharpNet
         private readonly uint[] arcs;
         public Oid(string dotted) { arcs = dotted.Trim().Trim('.').Split('.').Select(uint.Parse).ToArray(); }
         public Oid(uint[] arcs) { this.arcs = (uint[])arcs.Clone(); }
-        public uint[] ToArray() => (uint[])arcs.Clone();
-        public bool IsRootOf(Oid other) => other.arcs.Length > arcs.Length && arcs.SequenceEqual(other.arcs.Take(arcs.Length));
         internal override byte Type => Tag.Oid;
 
         internal override byte[] Content()

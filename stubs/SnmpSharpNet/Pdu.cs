@@ -17,7 +17,6 @@ namespace SnmpSharpNet
     {
         public const int ErrNoError = 0;
         public const int ErrTooBig = 1;
-        public const int ErrNoSuchName = 2;
     }
 
     public static class SnmpError
@@ -69,7 +68,6 @@ namespace SnmpSharpNet
     {
         private static readonly Random Ids = new Random();
 
-        public Pdu() : this(PduType.Get) { }
         public Pdu(PduType type) { Type = type; }
         public Pdu(VbCollection vbs) : this(PduType.Get) { VbList = new VbCollection(vbs); }
 

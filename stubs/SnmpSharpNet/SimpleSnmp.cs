@@ -10,6 +10,8 @@ namespace SnmpSharpNet
 {
     public class SimpleSnmp
     {
+        private const int Retries = 1;
+        private const int MaxRepetitions = 50;
         private readonly IPAddress peer;
         private readonly int port;
         private readonly string community;
@@ -34,12 +36,6 @@ namespace SnmpSharpNet
 
         /// <summary>Milliseconds to wait for each answer.</summary>
         public int Timeout { get; set; } = 2000;
-
-        /// <summary>Resends after a timeout.</summary>
-        public int Retry { get; set; } = 1;
-
-        /// <summary>Maximum rows per GetBulk answer.</summary>
-        public int MaxRepetitions { get; set; } = 50;
 
         /// <summary>True when the peer resolved and a community is set; sends nothing.</summary>
         public bool Valid => peer != null && !string.IsNullOrEmpty(community);
@@ -66,7 +62,7 @@ namespace SnmpSharpNet
             Pdu response = null;
             try
             {
-                Transport.Exchange(new IPEndPoint(peer, port), message, Timeout, Retry, answer =>
+                Transport.Exchange(new IPEndPoint(peer, port), message, Timeout, Retries, answer =>
                 {
                     var body = new BerReader(answer, 0, answer.Length).Sequence();
                     if (body.Integer() != (int)version) return false;

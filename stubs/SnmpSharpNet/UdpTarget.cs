@@ -20,16 +20,12 @@ namespace SnmpSharpNet
     /// <summary>A decoded message.</summary>
     public abstract class SnmpPacket
     {
-        public abstract SnmpVersion Version { get; }
         public Pdu Pdu { get; internal set; }
     }
 
     public class SnmpV3Packet : SnmpPacket
     {
-        public override SnmpVersion Version => SnmpVersion.V3;
         public OctetString EngineId { get; internal set; }
-        public OctetString ContextName { get; internal set; }
-        public bool Authenticated { get; internal set; }
     }
 
     /// <summary>A user's USM settings and the agent's engine id, boots and time learnt by discovery.</summary>
@@ -204,15 +200,9 @@ namespace SnmpSharpNet
                 scoped = body.Sequence();
             }
 
-            var contextEngine = scoped.Octets();
-            var contextName = scoped.Octets();
-            return new SnmpV3Packet
-            {
-                EngineId = new OctetString(engine),
-                ContextName = new OctetString(contextName),
-                Authenticated = authenticated,
-                Pdu = Pdu.Decode(scoped)
-            };
+            scoped.Octets();
+            scoped.Octets();
+            return new SnmpV3Packet { EngineId = new OctetString(engine), Pdu = Pdu.Decode(scoped) };
         }
 
         private static int IndexOf(byte[] data, byte[] part)
