@@ -50,3 +50,52 @@ CREATE TABLE tsysEchoRelayConfig (
   ValidationStatus TEXT,
   LastValidation DATETIME
 );
+-- Warranty and performance counters.
+-- Asset details the warranty look-up reads (the asset scan writes the rest of this table).
+CREATE TABLE IF NOT EXISTS tblAssetCustom (
+  AssetID INTEGER NOT NULL PRIMARY KEY,
+  Manufacturer TEXT COLLATE NOCASE,
+  Serialnumber TEXT,
+  SystemSku TEXT
+);
+-- Each asset's last successful warranty look-up, and the warranties found.
+CREATE TABLE tblWarranty (
+  WarrantyId INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetId INTEGER NOT NULL UNIQUE,
+  LastWarrantySuccess DATETIME
+);
+CREATE TABLE tblWarrantyDetails (
+  WarrantyDetailId INTEGER PRIMARY KEY AUTOINCREMENT,
+  WarrantyId INTEGER NOT NULL,
+  ServiceType TEXT,
+  WarrantyStartDate DATETIME,
+  WarrantyEndDate DATETIME
+);
+-- Serial numbers without usable warranty data; they are not looked up again.
+CREATE TABLE tsysInvalidWarrantySerial (
+  InvalidWarrantySerialId INTEGER PRIMARY KEY AUTOINCREMENT,
+  Serialnumber TEXT NOT NULL COLLATE NOCASE,
+  Message TEXT
+);
+-- Warranty API keys, one row per provider; Key and Secret are stored encrypted, each with the hash of the
+-- encryption key. Requests counts the API requests of the LastScan's day; Triggered asks for a scan now.
+CREATE TABLE tsysWarrantyApiKey (
+  WarrantyApiKeyId INTEGER PRIMARY KEY AUTOINCREMENT,
+  Type TEXT NOT NULL UNIQUE COLLATE NOCASE,
+  [Key] TEXT,
+  KeyHash TEXT,
+  Secret TEXT,
+  SecretHash TEXT,
+  LastScan DATETIME,
+  LastScanError BIT NOT NULL DEFAULT 0,
+  Requests INTEGER NOT NULL DEFAULT 0,
+  Triggered BIT,
+  ScanInterval INTEGER NOT NULL DEFAULT 30,
+  Status TEXT
+);
+INSERT INTO tsysWarrantyApiKey (Type) VALUES ('HP');
+-- When each cached data set last changed, so its readers reload it.
+CREATE TABLE tsysSystemUpdate (
+  Item TEXT NOT NULL PRIMARY KEY,
+  LastUpdate DATETIME
+);

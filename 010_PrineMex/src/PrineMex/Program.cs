@@ -4,18 +4,30 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using PrineMex.BL;
 using PrineMex.BL.Echo;
+using PrineMex.BL.Helper;
 using PrineMex.BL.Jobs;
 using PrineMex.Config;
 using PrineMex.Deployment;
+using PrineMex.DL;
 using PrineMex.DL.Infrastructure;
+using PrineMex.DL.Warranty;
 using PrineMex.IBL;
 using PrineMex.IBL.Echo;
+using PrineMex.IBL.Helper;
+using PrineMex.IDL;
+using PrineMex.IDL.Warranty;
+using PrineMex.Interfaces;
 using PrineMex.Jobs;
 using PrineMex.LECServiceAgent.BL;
 using PrineMex.LECServiceAgent.Interfaces.IBL;
 using PrineMex.Logging;
+using PrineMex.Utilities;
+using PrineMex.Utilities.Data;
 using PrineMex.Utilities.Jobs;
 using Ralvorix.EF.Toolkit;
+using Ralvorix.WarrantyScanning;
+using Ralvorix.WarrantyScanning.Hp;
+using Ralvorix.WarrantyScanning.Interfaces;
 
 namespace PrineMex
 {
@@ -56,10 +68,21 @@ namespace PrineMex
             services.AddSingleton<ICloudApiManager, CloudApiManager>();
             services.AddSingleton<ICloudSyncStatusManager, CloudSyncStatusManager>();
             services.AddSingleton<ITaskHandler, TaskHandler>();
+            services.AddSingleton<IDateTimeService, DateTimeService>();
+            services.AddSingleton<FirstRunHelper>();
+            services.AddSingleton<IFirstRunHelper>(p => p.GetRequiredService<FirstRunHelper>());
+            services.AddSingleton<IHpWarrantyManager, HpWarrantyManager>();
+            services.AddSingleton<IInvalidWarrantySerialRepository, InvalidWarrantySerialRepository>();
+            services.AddSingleton<IWarrantyApiKeyRepository, WarrantyApiKeyRepository>();
+            services.AddSingleton<ISystemUpdateRepository, SystemUpdateRepository>();
+            services.AddSingleton<IWarrantyScanning, WarrantyScanningRepository>();
+            services.AddSingleton<IPerformanceCounterScanning, PerformanceCounterScanningStandIn>();
             AddJob<RescanAssetsJob>(services);
             AddJob<LogThreadsJob>(services);
             AddJob<RelayJob>(services);
             AddJob<AlignCloudInstallationDetailsJob>(services);
+            AddJob<HpWarrantyJob>(services);
+            AddJob<PerformanceCounterScanningJob>(services);
             services.AddSingleton<JobScheduler>();
 
             var provider = services.BuildServiceProvider();

@@ -1,4 +1,5 @@
 using PrineMex.BL.DatabaseCache;
+using Ralvorix.Security;
 
 namespace PrineMex.BL
 {
@@ -6,6 +7,15 @@ namespace PrineMex.BL
     public interface IScanConfig
     {
         TsysConfigCache TsysConfig { get; }
+
+        TsysWarrantyApiKeyCache TsysWarrantyApiKeyCache { get; }
+
+        TsysAsServersCache TsysAsServersCache { get; }
+
+        LicenseCache LicenseCache { get; }
+
+        /// <summary>Decodes the credentials stored encrypted.</summary>
+        CredentialEncryption CredentialEncryption { get; }
 
         /// <summary>Deployment tasks running now (counted by the task handler).</summary>
         int DeploymentThreads { get; set; }

@@ -86,7 +86,11 @@ namespace PrineMex.DL.Infrastructure
             using (var command = NewDbCommand(sql, connection, parameters))
             using (var reader = command.ExecuteReader())
             {
+                // A column declared INTEGER is read as SQL Server's integer (int), not as a 64-bit number.
                 var table = new DataTable();
+                for (var i = 0; i < reader.FieldCount; i++)
+                    if (string.Equals(reader.GetDataTypeName(i), "INTEGER", StringComparison.OrdinalIgnoreCase) && !table.Columns.Contains(reader.GetName(i)))
+                        table.Columns.Add(reader.GetName(i), typeof(int));
                 table.Load(reader);
                 return table;
             }

@@ -1,0 +1,7 @@
+namespace PrineMex.Domain.CachedDbClasses
+{
+    public class TsysAsServersCachedRow
+    {
+        public string Servername { get; set; }
+    }
+}
