@@ -132,38 +132,14 @@ CREATE TABLE tsysASServers (
   renamedComputerDetection INTEGER NOT NULL DEFAULT 1, renamedComputerDetectionWithoutMac INTEGER NOT NULL DEFAULT 0,
   fallbackScanning INTEGER NOT NULL DEFAULT 0
 );
--- The global config row: MigrateToNetworkDiscovery is set while migrating; EncryptionKey encrypts stored passwords and keys.
+-- The global config row: MigrateToNetworkDiscovery is set while migrating; UseFileEncryption is the server options page's setting.
 CREATE TABLE tsysConfig (
   MigrateToNetworkDiscovery DATETIME,
-  UseFileEncryption INTEGER NOT NULL DEFAULT 0,
-  EncryptionKey TEXT
+  UseFileEncryption INTEGER NOT NULL DEFAULT 0
 );
 INSERT INTO tsysConfig (MigrateToNetworkDiscovery) VALUES (NULL);
--- Warranty API keys (key and secret encrypted, with the key's hash); Triggered asks the warranty job for a run outside its schedule.
-CREATE TABLE tsysWarrantyApiKey (
-  WarrantyApiKeyId INTEGER PRIMARY KEY AUTOINCREMENT,
-  Type TEXT NOT NULL,
-  Key TEXT, KeyHash TEXT, Secret TEXT, SecretHash TEXT,
-  Triggered INTEGER
-);
-INSERT INTO tsysWarrantyApiKey (Type) VALUES ('HP');
--- Assets' serial numbers, their warranty look-ups, and the serials whose look-up failed.
-CREATE TABLE tblAssetCustom (
-  AssetID INTEGER PRIMARY KEY,
-  Serialnumber TEXT,
-  SystemSku TEXT,
-  Manufacturer TEXT
-);
-CREATE TABLE tblWarranty (
-  WarrantyId INTEGER PRIMARY KEY AUTOINCREMENT,
-  AssetId INTEGER NOT NULL,
-  LastWarrantySuccess DATETIME
-);
-CREATE TABLE tsysInvalidWarrantySerial (
-  InvalidWarrantySerialId INTEGER PRIMARY KEY AUTOINCREMENT,
-  Serialnumber TEXT NOT NULL,
-  Message TEXT
-);
+-- The warranty API keys, tblAssetCustom, tblWarranty and tsysInvalidWarrantySerial that the scanning
+-- server actions write stand in the warranty section below.
 
 -- Help desk actions and help desk e-mail configuration pages.
 -- The scanning service (010_PrineMex).
@@ -182,4 +158,53 @@ CREATE TABLE tsysEchoRelayConfig (
   Enabled INTEGER NOT NULL DEFAULT 0,
   ValidationStatus TEXT,
   LastValidation DATETIME
+);
+-- Warranty and performance counters.
+-- Asset details the warranty look-up reads (the asset scan writes the rest of this table).
+CREATE TABLE tblAssetCustom (
+  AssetID INTEGER NOT NULL PRIMARY KEY,
+  Manufacturer TEXT COLLATE NOCASE,
+  Serialnumber TEXT,
+  SystemSku TEXT
+);
+-- Each asset's last successful warranty look-up, and the warranties found.
+CREATE TABLE tblWarranty (
+  WarrantyId INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetId INTEGER NOT NULL UNIQUE,
+  LastWarrantySuccess DATETIME
+);
+CREATE TABLE tblWarrantyDetails (
+  WarrantyDetailId INTEGER PRIMARY KEY AUTOINCREMENT,
+  WarrantyId INTEGER NOT NULL,
+  ServiceType TEXT,
+  WarrantyStartDate DATETIME,
+  WarrantyEndDate DATETIME
+);
+-- Serial numbers without usable warranty data; they are not looked up again.
+CREATE TABLE tsysInvalidWarrantySerial (
+  InvalidWarrantySerialId INTEGER PRIMARY KEY AUTOINCREMENT,
+  Serialnumber TEXT NOT NULL COLLATE NOCASE,
+  Message TEXT
+);
+-- Warranty API keys, one row per provider; Key and Secret are stored encrypted, each with the hash of the
+-- encryption key. Requests counts the API requests of the LastScan's day; Triggered asks for a scan now.
+CREATE TABLE tsysWarrantyApiKey (
+  WarrantyApiKeyId INTEGER PRIMARY KEY AUTOINCREMENT,
+  Type TEXT NOT NULL UNIQUE COLLATE NOCASE,
+  [Key] TEXT,
+  KeyHash TEXT,
+  Secret TEXT,
+  SecretHash TEXT,
+  LastScan DATETIME,
+  LastScanError BIT NOT NULL DEFAULT 0,
+  Requests INTEGER NOT NULL DEFAULT 0,
+  Triggered BIT,
+  ScanInterval INTEGER NOT NULL DEFAULT 30,
+  Status TEXT
+);
+INSERT INTO tsysWarrantyApiKey (Type) VALUES ('HP');
+-- When each cached data set last changed, so its readers reload it.
+CREATE TABLE tsysSystemUpdate (
+  Item TEXT NOT NULL PRIMARY KEY,
+  LastUpdate DATETIME
 );

@@ -164,7 +164,7 @@ public class Configuration_Serveroptions_Default : LS.NoViewStatePage
 		}
 		UseFileEncryption.Checked = Convert.ToBoolean(DB.ExecuteScalar("SELECT UseFileEncryption FROM tsysConfig"));
 		var hash = Convert.ToString(row["ProxyPasswordHash"]);
-		if (hash != "" && hash != CredentialEncryption.KeyHash())
+		if (hash != "" && hash != new Ralvorix.Security.CredentialEncryption().KeyHash)
 		{
 			proxyhash.Text = "<span class=\"rred\">Proxy server password and website hashes don't match</span>";
 		}
@@ -212,8 +212,8 @@ public class Configuration_Serveroptions_Default : LS.NoViewStatePage
 		if (!string.IsNullOrEmpty(password) && password != "*****")
 		{
 			columns.Add("ProxyPassword = @ProxyPassword, ProxyPasswordHash = @ProxyPasswordHash");
-			parameters.Add(DB.NewDBParameter("@ProxyPassword", CredentialEncryption.EncodePassword(password)));
-			parameters.Add(DB.NewDBParameter("@ProxyPasswordHash", CredentialEncryption.KeyHash()));
+			parameters.Add(DB.NewDBParameter("@ProxyPassword", new Ralvorix.Security.CredentialEncryption().EncodePassword(password).Encrypted));
+			parameters.Add(DB.NewDBParameter("@ProxyPasswordHash", new Ralvorix.Security.CredentialEncryption().KeyHash));
 		}
 		DB.ExecuteNonQuery("UPDATE tsysASServers SET " + string.Join(", ", columns) + " WHERE Servername = @server", parameters.ToArray());
 		if (Servers.Count > 1)

@@ -92,7 +92,7 @@ namespace Program.Tests.Web
             Assert.Equal(DBNull.Value, _site.Sql(queued));
             Post(ServerActions + "rescanfailedwarranties");
             Assert.Equal("2", _site.Sql(queued));
-            Assert.Equal(1L, _site.Sql("SELECT Triggered FROM tsysWarrantyApiKey"));
+            Assert.Equal(1, Convert.ToInt32(_site.Sql("SELECT Triggered FROM tsysWarrantyApiKey")));
             Post(ServerActions + "rescanallwarranties");
             Assert.Equal("1,2,3", _site.Sql(queued));
         }
