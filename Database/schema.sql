@@ -22,6 +22,33 @@ CREATE TABLE tblWebUserPermissions (
 -- Configuration overview and dashboard configuration pages.
 
 -- Dashboard widgets.
+-- Assets; the OT assets widget counts them by type (LS.Enums.AssetType).
+CREATE TABLE IF NOT EXISTS tblAssets (
+  AssetID INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetType INTEGER
+);
+-- Saved settings of each user's widgets, by widget and its instance on the dashboard.
+CREATE TABLE tblWidgetSettings (
+  WebUserID INTEGER NOT NULL,
+  Widget TEXT NOT NULL,
+  TabControlID TEXT NOT NULL,
+  Name TEXT NOT NULL,
+  Value TEXT,
+  PRIMARY KEY (WebUserID, Widget, TabControlID, Name)
+);
+-- Exchange mailboxes; Size in bytes.
+CREATE TABLE tblExchangeMailbox (
+  MailboxID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Name TEXT,
+  Email TEXT,
+  Size INTEGER
+);
+-- Reports the chart widget draws: column 0 of the query's result holds the labels, the others the values.
+CREATE TABLE tblReports (
+  ReportID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Title TEXT NOT NULL,
+  Query TEXT NOT NULL
+);
 
 -- Server options, scanning server actions and feature error pages.
 

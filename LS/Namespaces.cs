@@ -3,3 +3,5 @@ namespace RalvorixWebControls { }
 namespace RalvorixHelpDesk.controls { }
 namespace RalvorixHelpDesk.database { }
 namespace App_Code { }
+namespace System.Web.HtmlControls { }
+namespace LS.DBObject { }

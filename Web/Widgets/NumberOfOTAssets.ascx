@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="Widgets_NumberOfOtAssets" %>
+<div class="widgetnumber"><span class="count"><%= Count %></span> <%= HttpUtility.HtmlEncode(Text) %></div>

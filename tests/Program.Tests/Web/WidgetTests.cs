@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Program.Tests.Web
+{
+    public class WidgetTests : IClassFixture<Site>
+    {
+        private readonly Site _site;
+
+        public WidgetTests(Site site)
+        {
+            _site = site;
+            if (_site.Sql("SELECT COUNT(*) FROM tblWebUsers").ToString() != "0") return;
+            _site.AddUser("viewer", false, "View", "Widgets_View", "ViewWidgets", "LogIn");
+            _site.AddUser("nobody", false);
+            _site.Sql("INSERT INTO tblWebUsers (Username, AgentID) VALUES ('agent', 7)");
+            _site.Sql("INSERT INTO tblExchangeMailbox (Name, Email, Size) VALUES ('anna', 'anna@a.test', 5), ('bob', 'bob@a.test', 9), ('cas', 'cas@a.test', 7), ('dirk', 'dirk@a.test', 1), ('eva', 'eva@a.test', 8)");
+        }
+
+        private string Widget(string path, string user, Dictionary<string, string> form = null) =>
+            Site.Text(form == null ? _site.Get("widget.aspx?path=" + path, user) : _site.Post("widget.aspx?path=" + path, form, user));
+
+        [Fact]
+        public void OtAssetsWidgetCountsTheOtAssets()
+        {
+            _site.Sql("INSERT INTO tblAssets (AssetType) VALUES (0), (5), (0), (2)");
+            Assert.Contains("<span class=\"count\">2</span> OT assets", Widget("/Widgets/NumberOfOTAssets.ascx", "viewer"));
+        }
+
+        [Fact]
+        public void MailboxesWidgetListsTheFullestInOrder()
+        {
+            var html = Widget("/Widgets/CitrixOverview/Mailboxes.ascx", "viewer", new Dictionary<string, string> { ["DomainFilter"] = "a.test", ["TopMailboxes"] = "3" });
+            Assert.Matches("(?s)bob@a.test.*eva@a.test.*cas@a.test", html);
+            Assert.DoesNotContain("anna@", html);
+        }
+
+        [Fact]
+        public void IframeWidgetKeepsTheSavedUrlAndHeightForAnAgent()
+        {
+            Widget("/Widgets/Site.ascx", "agent", new Dictionary<string, string> { ["url"] = "http://127.0.0.1/status", ["height"] = "420" });
+            Assert.Contains("<iframe src=\"http://127.0.0.1/status\" height=\"420\"", Widget("/Widgets/Site.ascx", "agent"));
+        }
+
+        [Fact]
+        public void ChartWidgetDrawsTheReportRows()
+        {
+            _site.Sql("INSERT INTO tblReports (Title, Query) VALUES ('Mailboxes', 'SELECT Name, Size FROM tblExchangeMailbox ORDER BY Size DESC')");
+            var html = Site.Text(_site.Post("Widgets/Chart.aspx?TabControlID=c1", new Dictionary<string, string> { ["charttype"] = "line", ["txtshowtop"] = "2" }, "viewer"));
+            Assert.Contains("Chart: Mailboxes", html);
+            Assert.Contains("data: [9,8]", html);
+            Assert.Contains("labels.push('eva')", html);
+        }
+
+        [Theory]
+        [InlineData("widget.aspx?path=/Widgets/NumberOfOTAssets.ascx"), InlineData("widget.aspx?path=/Widgets/CitrixOverview/Mailboxes.ascx")]
+        [InlineData("widget.aspx?path=/Widgets/Site.ascx"), InlineData("Widgets/Chart.aspx")]
+        public void UserWithoutThePermissionGoesToNoAccess(string path)
+        {
+            var response = _site.Get(path, "nobody");
+            Assert.Equal(302, (int)response.StatusCode);
+            Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
+        }
+    }
+}
