@@ -16,17 +16,39 @@ CREATE TABLE tblWebUserPermissions (
 );
 
 -- Asset relations and report pages.
+CREATE TABLE tblAssets (
+  AssetID INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetName TEXT NOT NULL
+);
+CREATE TABLE tblAssetRelationTypes (
+  RelationTypeID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Name TEXT NOT NULL,
+  Kind INTEGER NOT NULL
+);
+CREATE TABLE tblAssetRelations (
+  ParentAssetID INTEGER NOT NULL,
+  ChildAssetID INTEGER NOT NULL,
+  RelationTypeID INTEGER NOT NULL
+);
+CREATE TABLE tblAssetUserRelations (
+  AssetID INTEGER NOT NULL,
+  Username TEXT NOT NULL,
+  RelationTypeID INTEGER NOT NULL,
+  EndDate TEXT
+);
+CREATE TABLE tsysReports (
+  ReportID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ReportTitle TEXT NOT NULL,
+  ReportQuery TEXT NOT NULL
+);
 
 -- Knowledge base pages.
 
 -- Configuration overview and dashboard configuration pages.
 
 -- Dashboard widgets.
--- Assets; the OT assets widget counts them by type (LS.Enums.AssetType).
-CREATE TABLE IF NOT EXISTS tblAssets (
-  AssetID INTEGER PRIMARY KEY AUTOINCREMENT,
-  AssetType INTEGER
-);
+-- The asset's type (LS.Enums.AssetType); the OT assets widget counts by it.
+ALTER TABLE tblAssets ADD COLUMN AssetType INTEGER;
 -- Saved settings of each user's widgets, by widget and its instance on the dashboard.
 CREATE TABLE tblWidgetSettings (
   WebUserID INTEGER NOT NULL,
@@ -43,13 +65,31 @@ CREATE TABLE tblExchangeMailbox (
   Email TEXT,
   Size INTEGER
 );
--- Reports the chart widget draws: column 0 of the query's result holds the labels, the others the values.
-CREATE TABLE tblReports (
-  ReportID INTEGER PRIMARY KEY AUTOINCREMENT,
-  Title TEXT NOT NULL,
-  Query TEXT NOT NULL
-);
 
 -- Server options, scanning server actions and feature error pages.
 
 -- Help desk actions and help desk e-mail configuration pages.
+-- The scanning service (010_PrineMex).
+-- Scan servers; the service's API listen port comes from this server's row.
+CREATE TABLE tsysASServers (
+  Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
+  Listenport INTEGER
+);
+-- The global config row; MigrateToNetworkDiscovery is set while the installation migrates to Network Discovery.
+CREATE TABLE tsysConfig (
+  MigrateToNetworkDiscovery DATETIME
+);
+INSERT INTO tsysConfig (MigrateToNetworkDiscovery) VALUES (NULL);
+-- Rescans queued by the console; a NULL ScanServer is taken by any server.
+CREATE TABLE tsysScanQueue (
+  QueueID INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetID INTEGER NOT NULL,
+  ScanServer TEXT COLLATE NOCASE
+);
+-- The echo relay setting of each scan server and the outcome of its last validation.
+CREATE TABLE tsysEchoRelayConfig (
+  ServerName TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
+  Enabled INTEGER NOT NULL DEFAULT 0,
+  ValidationStatus TEXT,
+  LastValidation DATETIME
+);

@@ -5,3 +5,5 @@ namespace RalvorixHelpDesk.database { }
 namespace App_Code { }
 namespace System.Web.HtmlControls { }
 namespace LS.DBObject { }
+namespace LS.HelperCode { }
+namespace LS.ServiceModels { }

@@ -39,8 +39,8 @@ public class Controls_chart : LS.NoViewStatePage
 
         foreach (var type in new[] { "line", "bar", "column", "pie", "doughnut" })
             charttype.Items.Add(new ListItem(LS.Tr.Do(CultureInfo.InvariantCulture.TextInfo.ToTitleCase(type)), type));
-        foreach (DataRow row in LS.DB.ExecuteDataset("SELECT ReportID, Title FROM tblReports ORDER BY Title").Rows)
-            report.Items.Add(new ListItem(Convert.ToString(row["Title"]), Convert.ToString(row["ReportID"])));
+        foreach (DataRow row in LS.DB.ExecuteDataset("SELECT ReportID, ReportTitle FROM tsysReports ORDER BY ReportTitle").Rows)
+            report.Items.Add(new ListItem(Convert.ToString(row["ReportTitle"]), Convert.ToString(row["ReportID"])));
         save.Text = LS.Tr.Do("Save Settings");
 
         var vm = ViewModel;
@@ -59,16 +59,16 @@ public class Controls_chart : LS.NoViewStatePage
         txtLegendFontSize.Text = vm.LegendFontSize.ToString();
         txtAxisFontSize.Text = vm.AxisFontSize.ToString();
 
-        var chosen = LS.DB.ExecuteDataset("SELECT Title, Query FROM tblReports WHERE ReportID = @id", LS.DB.NewDBParameter("@id", report.SelectedValue));
+        var chosen = LS.DB.ExecuteDataset("SELECT ReportTitle, ReportQuery FROM tsysReports WHERE ReportID = @id", LS.DB.NewDBParameter("@id", report.SelectedValue));
         if (chosen.Rows.Count == 0)
         {
             vm.Error = LS.Tr.Do("Choose a report in the settings.");
             return;
         }
-        vm.Title = Convert.ToString(chosen.Rows[0]["Title"]);
+        vm.Title = Convert.ToString(chosen.Rows[0]["ReportTitle"]);
         try
         {
-            var rows = LS.DB.ExecuteDataset(Convert.ToString(chosen.Rows[0]["Query"]));
+            var rows = LS.DB.ExecuteDataset(Convert.ToString(chosen.Rows[0]["ReportQuery"]));
             vm.Data = rows.Clone();
             foreach (var row in rows.Rows.Cast<DataRow>().Take(top)) vm.Data.ImportRow(row);
             if (vm.Data.Columns.Count < 2) throw new InvalidOperationException(LS.Tr.Do("The report needs a label column and at least one value column."));

@@ -23,7 +23,7 @@ namespace Program.Tests.Web
         [Fact]
         public void OtAssetsWidgetCountsTheOtAssets()
         {
-            _site.Sql("INSERT INTO tblAssets (AssetType) VALUES (0), (5), (0), (2)");
+            _site.Sql("INSERT INTO tblAssets (AssetName, AssetType) VALUES ('plc1', 0), ('pc1', 5), ('plc2', 0), ('pc2', 2)");
             Assert.Contains("<span class=\"count\">2</span> OT assets", Widget("/Widgets/NumberOfOTAssets.ascx", "viewer"));
         }
 
@@ -45,7 +45,7 @@ namespace Program.Tests.Web
         [Fact]
         public void ChartWidgetDrawsTheReportRows()
         {
-            _site.Sql("INSERT INTO tblReports (Title, Query) VALUES ('Mailboxes', 'SELECT Name, Size FROM tblExchangeMailbox ORDER BY Size DESC')");
+            _site.Sql("INSERT INTO tsysReports (ReportTitle, ReportQuery) VALUES ('Mailboxes', 'SELECT Name, Size FROM tblExchangeMailbox ORDER BY Size DESC')");
             var html = Site.Text(_site.Post("Widgets/Chart.aspx?TabControlID=c1", new Dictionary<string, string> { ["charttype"] = "line", ["txtshowtop"] = "2" }, "viewer"));
             Assert.Contains("Chart: Mailboxes", html);
             Assert.Contains("data: [9,8]", html);
