@@ -43,8 +43,56 @@ CREATE TABLE tsysReports (
 );
 
 -- Knowledge base pages.
+-- Help desk setup: one row, loaded into Application["hdsetup"] at application start.
+CREATE TABLE htblsetup (
+  maxkbarticles INTEGER NOT NULL
+);
+INSERT INTO htblsetup (maxkbarticles) VALUES (10);
+CREATE TABLE htblkbcategories (
+  categoryid INTEGER PRIMARY KEY AUTOINCREMENT,
+  name TEXT NOT NULL COLLATE NOCASE
+);
+CREATE TABLE htblkb (
+  kbid INTEGER PRIMARY KEY AUTOINCREMENT,
+  categoryid INTEGER NOT NULL,
+  title TEXT NOT NULL,
+  text TEXT NOT NULL DEFAULT '',
+  created TEXT NOT NULL,
+  modified TEXT NOT NULL
+);
+CREATE TABLE htblkbattachments (
+  attachmentid INTEGER PRIMARY KEY AUTOINCREMENT,
+  kbid INTEGER NOT NULL,
+  filename TEXT NOT NULL,
+  data BLOB NOT NULL
+);
 
 -- Configuration overview and dashboard configuration pages.
+CREATE TABLE tblLicense (
+  LicenseKey TEXT
+);
+CREATE TABLE tblAgentLicenses (
+  LicenseKey TEXT,
+  Agents INTEGER
+);
+CREATE TABLE tblApiKeys (
+  Name TEXT NOT NULL
+);
+CREATE TABLE tsysASServers (
+  Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
+  Listenport INTEGER NOT NULL DEFAULT 9524,
+  Version TEXT
+);
+CREATE TABLE tblDashboardSettings (
+  Setting TEXT NOT NULL,
+  Value TEXT
+);
+CREATE TABLE tblDashboardPages (
+  PageID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Pagename TEXT NOT NULL,
+  Pageimage TEXT,
+  ReportPage INTEGER NOT NULL DEFAULT 0
+);
 
 -- Dashboard widgets.
 -- The asset's type (LS.Enums.AssetType); the OT assets widget counts by it.

@@ -7,3 +7,4 @@ namespace System.Web.HtmlControls { }
 namespace LS.DBObject { }
 namespace LS.HelperCode { }
 namespace LS.ServiceModels { }
+namespace LS.Data { }
