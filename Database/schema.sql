@@ -106,6 +106,10 @@ CREATE TABLE tblWidgetSettings (
   Value TEXT,
   PRIMARY KEY (WebUserID, Widget, TabControlID, Name)
 );
+-- When each scan server last reported, and its disk in bytes; the scan status widget shows them.
+ALTER TABLE tsysASServers ADD COLUMN LastSeen DATETIME;
+ALTER TABLE tsysASServers ADD COLUMN DiskSize INTEGER;
+ALTER TABLE tsysASServers ADD COLUMN DiskFree INTEGER;
 -- Exchange mailboxes; Size in bytes.
 CREATE TABLE tblExchangeMailbox (
   MailboxID INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -52,9 +52,22 @@ namespace Program.Tests.Web
             Assert.Contains("labels.push('eva')", html);
         }
 
+        [Fact]
+        public void ScanStatusWidgetShowsTheQueueAndTheDiskFromTheDatabase()
+        {
+            _site.Sql("INSERT INTO tsysASServers (Servername, LastSeen, DiskSize, DiskFree) VALUES ('scan1', datetime('now', 'localtime'), @p0, @p1)", 100L << 30, 5L << 30);
+            _site.Sql("INSERT INTO tblAssets (AssetName) VALUES ('queued-pc'); INSERT INTO tsysScanQueue (AssetID) VALUES (last_insert_rowid())");
+            var html = Widget("/Widgets/scanstatus.ascx", "viewer");
+            Assert.Contains("Scan server up", html);
+            Assert.Contains("<span class=\"used\">95</span> GB used of <span class=\"total\">100</span> GB, <span class=\"free\">5</span> GB free", html);
+            Assert.Contains("<div class=\"diskred\" style=\"width: 95%\">", html);
+            Assert.Contains("<span class=\"queued\">1</span>", html);
+            Assert.Contains("<li>queued-pc</li>", html);
+        }
+
         [Theory]
         [InlineData("widget.aspx?path=/Widgets/NumberOfOTAssets.ascx"), InlineData("widget.aspx?path=/Widgets/CitrixOverview/Mailboxes.ascx")]
-        [InlineData("widget.aspx?path=/Widgets/Site.ascx"), InlineData("Widgets/Chart.aspx")]
+        [InlineData("widget.aspx?path=/Widgets/Site.ascx"), InlineData("Widgets/Chart.aspx"), InlineData("widget.aspx?path=/Widgets/scanstatus.ascx")]
         public void UserWithoutThePermissionGoesToNoAccess(string path)
         {
             var response = _site.Get(path, "nobody");
