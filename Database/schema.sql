@@ -101,10 +101,6 @@ CREATE TABLE tblWidgetSettings (
   Value TEXT,
   PRIMARY KEY (WebUserID, Widget, TabControlID, Name)
 );
--- When each scan server last reported, and its disk in bytes; the scan status widget shows them.
-ALTER TABLE tsysASServers ADD COLUMN LastSeen DATETIME;
-ALTER TABLE tsysASServers ADD COLUMN DiskSize INTEGER;
-ALTER TABLE tsysASServers ADD COLUMN DiskFree INTEGER;
 -- Exchange mailboxes; Size in bytes.
 CREATE TABLE tblExchangeMailbox (
   MailboxID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -117,11 +113,15 @@ CREATE TABLE tblExchangeMailbox (
 
 -- Help desk actions and help desk e-mail configuration pages.
 -- The scanning service (010_PrineMex).
--- Scan servers; the service's API listen port comes from this server's row.
+-- Scan servers; the service's API listen port comes from this server's row. The scan status widget
+-- shows when the server last reported and its disk (bytes).
 CREATE TABLE tsysASServers (
   Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
   Listenport INTEGER,
-  Version TEXT
+  Version TEXT,
+  LastSeen DATETIME,
+  DiskSize INTEGER,
+  DiskFree INTEGER
 );
 -- The global config row; MigrateToNetworkDiscovery is set while the installation migrates to Network Discovery.
 CREATE TABLE tsysConfig (
