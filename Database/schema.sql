@@ -90,14 +90,34 @@ CREATE TABLE tblDashboardPages (
 );
 
 -- Dashboard widgets.
+-- The asset's type (LS.Enums.AssetType); the OT assets widget counts by it.
+ALTER TABLE tblAssets ADD COLUMN AssetType INTEGER;
+-- Saved settings of each user's widgets, by widget and its instance on the dashboard.
+CREATE TABLE tblWidgetSettings (
+  WebUserID INTEGER NOT NULL,
+  Widget TEXT NOT NULL,
+  TabControlID TEXT NOT NULL,
+  Name TEXT NOT NULL,
+  Value TEXT,
+  PRIMARY KEY (WebUserID, Widget, TabControlID, Name)
+);
+-- Exchange mailboxes; Size in bytes.
+CREATE TABLE tblExchangeMailbox (
+  MailboxID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Name TEXT,
+  Email TEXT,
+  Size INTEGER
+);
 
 -- Server options, scanning server actions and feature error pages.
--- Scan servers: each server's options (columns named as the server options page's fields) and the
--- installation-wide tasks it performs (IoMT cleanup, credential-free recognition, warranty tracking).
+-- Scan servers: each server's options (columns named as the server options page's fields), the
+-- installation-wide tasks it performs (IoMT cleanup, credential-free recognition, warranty tracking),
+-- and when it last reported and its disk in bytes (the scan status widget).
 CREATE TABLE tsysASServers (
   Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
   Listenport INTEGER NOT NULL DEFAULT 9524,
   Version TEXT,
+  LastSeen DATETIME, DiskSize INTEGER, DiskFree INTEGER,
   IomtCleanup INTEGER NOT NULL DEFAULT 0,
   EnableAssetRecognition INTEGER,
   EnableWarrantyScanning INTEGER NOT NULL DEFAULT 0,

@@ -3,6 +3,8 @@ namespace RalvorixWebControls { }
 namespace RalvorixHelpDesk.controls { }
 namespace RalvorixHelpDesk.database { }
 namespace App_Code { }
+namespace System.Web.HtmlControls { }
+namespace LS.DBObject { }
 namespace LS.HelperCode { }
 namespace LS.ServiceModels { }
 namespace LS.Data { }
