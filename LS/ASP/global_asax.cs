@@ -18,14 +18,6 @@ namespace ASP
             Application["runningSessions"] = new Dictionary<string, LS.Models.WebUser>();
         }
 
-        /// <summary>The server options page is compiled as ~/configuration/ServerOptions/Default.aspx and also linked as Configuration/… and as its folder.</summary>
-        protected void Application_BeginRequest(object sender, EventArgs e)
-        {
-            var path = Request.AppRelativeCurrentExecutionFilePath;
-            if (path == "~/Configuration/ServerOptions/Default.aspx" || path == "~/Configuration/ServerOptions/" || path == "~/configuration/ServerOptions/")
-                Context.RewritePath("~/configuration/ServerOptions/Default.aspx", false);
-        }
-
         /// <summary>Each running web session is listed with its user's agent, so the help desk shows which agents are online.</summary>
         protected void Session_Start(object sender, EventArgs e)
         {

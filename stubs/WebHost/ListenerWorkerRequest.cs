@@ -44,7 +44,12 @@ namespace WebHost
 
         private HttpListenerRequest Request => _context.Request;
 
-        public override string GetUriPath() => Uri.UnescapeDataString(Request.Url.AbsolutePath);
+        /// <summary>A folder's URL is served by its Default.aspx, as IIS's default document does.</summary>
+        public override string GetUriPath()
+        {
+            var path = Uri.UnescapeDataString(Request.Url.AbsolutePath);
+            return path.EndsWith("/") && path != "/" ? path + "Default.aspx" : path;
+        }
         public override string GetQueryString() => Request.Url.Query.TrimStart('?');
         public override byte[] GetQueryStringRawBytes() => Encoding.UTF8.GetBytes(GetQueryString());
         public override string GetRawUrl() => Request.RawUrl;
@@ -151,7 +156,7 @@ namespace WebHost
                 _output.CopyTo(_context.Response.OutputStream);
                 _context.Response.OutputStream.Close();
             }
-            catch (HttpListenerException)
+            catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException)
             {
             }
         }
