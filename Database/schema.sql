@@ -18,7 +18,29 @@ CREATE TABLE tblWebUserPermissions (
 -- Asset relations and report pages.
 CREATE TABLE tblAssets (
   AssetID INTEGER PRIMARY KEY AUTOINCREMENT,
-  AssetName TEXT NOT NULL
+  AssetName TEXT NOT NULL,
+  -- Written by the IP scan (see "IP range scanning" below); AssetUnique finds an asset again (its MAC, else its IP).
+  AssetUnique TEXT COLLATE NOCASE,
+  AssetType INT,
+  IPAddress TEXT COLLATE NOCASE,
+  Mac TEXT COLLATE NOCASE,
+  ManualMAC BIT NOT NULL DEFAULT 0,
+  Description TEXT,
+  Domain TEXT,
+  Username TEXT,
+  Userdomain TEXT,
+  FoundBy INT,
+  LastSeen DATETIME,
+  LastChanged DATETIME,
+  LastTriggered DATETIME,
+  LastIPScan DATETIME,
+  uptime INTEGER,
+  Scanserver TEXT,
+  siteID TEXT,
+  ServiceVersion TEXT,
+  Descriptionlock BIT NOT NULL DEFAULT 0,
+  Assetnamelock BIT NOT NULL DEFAULT 0,
+  AssetTypeLock BIT NOT NULL DEFAULT 0
 );
 CREATE TABLE tblAssetRelationTypes (
   RelationTypeID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -160,12 +182,42 @@ CREATE TABLE tsysEchoRelayConfig (
   LastValidation DATETIME
 );
 -- Warranty and performance counters.
--- Asset details the warranty look-up reads (the asset scan writes the rest of this table).
+-- Asset details the warranty look-up reads (the IP scan writes the rest of this table; the *lock columns keep a value the
+-- user set).
 CREATE TABLE tblAssetCustom (
   AssetID INTEGER NOT NULL PRIMARY KEY,
   Manufacturer TEXT COLLATE NOCASE,
   Serialnumber TEXT,
-  SystemSku TEXT
+  SystemSku TEXT,
+  State INT NOT NULL DEFAULT 1,
+  Model TEXT,
+  Contact TEXT,
+  Location TEXT,
+  SerialNumberScanned TEXT,
+  SnmpOID TEXT,
+  DNSName TEXT,
+  HTTPTitle TEXT,
+  HttpServer TEXT,
+  HttpsServer TEXT,
+  FTPheader TEXT,
+  SMTPheader TEXT,
+  SSHServer TEXT,
+  DmidecodeError BIT NOT NULL DEFAULT 0,
+  Printerstatus INT,
+  Printedpages INT,
+  PrintedColorPages INT,
+  PrintedMonoPages INT,
+  HardwareVersion TEXT,
+  SoftwareVersion TEXT,
+  FirmwareVersion TEXT,
+  DeviceVersion TEXT,
+  Lastchanged DATETIME,
+  Manufacturerlock BIT NOT NULL DEFAULT 0,
+  Modellock BIT NOT NULL DEFAULT 0,
+  serialnumberlock BIT NOT NULL DEFAULT 0,
+  LockSystemSKU BIT NOT NULL DEFAULT 0,
+  Contactlock BIT NOT NULL DEFAULT 0,
+  Locationlock BIT NOT NULL DEFAULT 0
 );
 -- Each asset's last successful warranty look-up, and the warranties found.
 CREATE TABLE tblWarranty (
@@ -207,4 +259,134 @@ INSERT INTO tsysWarrantyApiKey (Type) VALUES ('HP');
 CREATE TABLE tsysSystemUpdate (
   Item TEXT NOT NULL PRIMARY KEY,
   LastUpdate DATETIME
+);
+
+-- IP range scanning.
+-- The IP ranges to scan: every ScanInterval minutes, by the server named (NULL: any server).
+CREATE TABLE tsysIPScanRanges (
+  IPRangeID INTEGER PRIMARY KEY AUTOINCREMENT,
+  StartIP TEXT NOT NULL,
+  EndIP TEXT NOT NULL,
+  ScanServer TEXT COLLATE NOCASE,
+  Enabled BIT NOT NULL DEFAULT 1,
+  ScanInterval INT NOT NULL DEFAULT 1440,
+  LastScanned DATETIME
+);
+-- SNMP credentials, tried in turn: Version 1 or 2 with the community in Password, or 3 with Login, Password (authentication),
+-- PrivacyPassword, AuthProtocol (None, MD5, SHA1), PrivacyProtocol (None, DES, AES128, AES192) and Context. Passwords are
+-- stored encrypted, each with the hash of the encryption key.
+CREATE TABLE tsysSnmpCredentials (
+  CredentialID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Version INT NOT NULL DEFAULT 2,
+  Login TEXT,
+  Password TEXT,
+  PasswordHash TEXT,
+  PrivacyPassword TEXT,
+  PrivacyPasswordHash TEXT,
+  AuthProtocol TEXT,
+  PrivacyProtocol TEXT,
+  Context TEXT
+);
+-- The asset type of known sysObjectIDs; asset types neither scanned nor saved; HTTP signatures (text in a page title or
+-- Server header) naming a device's type; MAC addresses no asset is made of (a whole address, or its start and "*");
+-- the vendors of MAC address prefixes ("AA:BB:CC").
+CREATE TABLE tsysOIDLookup (
+  OID TEXT NOT NULL PRIMARY KEY,
+  ItemType INT NOT NULL
+);
+CREATE TABLE tsysAssetTypeExclude (
+  AssetType INT NOT NULL PRIMARY KEY
+);
+CREATE TABLE tsysHttpSignatures (
+  Signature TEXT NOT NULL,
+  AssetType INT NOT NULL
+);
+CREATE TABLE tsysMacBlacklist (
+  Mac TEXT NOT NULL
+);
+CREATE TABLE tsysMacVendors (
+  Oui TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
+  Vendor TEXT NOT NULL
+);
+-- Devices an installation found before its first scan; the scan takes them over.
+CREATE TABLE tblAssetRadarDevice (
+  MacAddress TEXT COLLATE NOCASE,
+  Ipv4Address TEXT,
+  Ipv6Address TEXT,
+  DetectedDuringFreshInstall BIT NOT NULL DEFAULT 0
+);
+-- Each asset's MAC addresses and the scans (bits) that found them last.
+CREATE TABLE tblAssetMacAddress (
+  AssetID INTEGER NOT NULL,
+  Mac TEXT NOT NULL COLLATE NOCASE,
+  FoundByLastScanTypeBitmask INT NOT NULL DEFAULT 0,
+  LastChanged DATETIME,
+  LastSeen DATETIME,
+  PRIMARY KEY (AssetID, Mac)
+);
+-- What SNMP gave of a device: its interfaces, the MAC addresses it learned on them, its ARP table, its IP addresses and UPS data.
+CREATE TABLE tblSNMPInfo (
+  AssetID INTEGER NOT NULL,
+  IfIndex INT NOT NULL,
+  IfDescription TEXT,
+  IfType INT,
+  IfMtu INT,
+  IfSpeed INTEGER,
+  IfMacAddress TEXT,
+  IfAdminStatus INT,
+  IfOperStatus INT,
+  PortName TEXT,
+  Uplink BIT NOT NULL DEFAULT 0,
+  LastChanged DATETIME,
+  PRIMARY KEY (AssetID, IfIndex)
+);
+CREATE TABLE tblSNMPAssetMac (
+  AssetID INTEGER NOT NULL,
+  AssetMacAddress TEXT NOT NULL COLLATE NOCASE,
+  IfIndex INT,
+  LastChanged DATETIME,
+  PRIMARY KEY (AssetID, AssetMacAddress)
+);
+CREATE TABLE tblSNMPArp (
+  AssetID INTEGER NOT NULL,
+  IfIndex INT NOT NULL,
+  IpAddress TEXT NOT NULL,
+  AssetIPType TEXT,
+  AssetIPAddress TEXT,
+  AssetMacAddress TEXT COLLATE NOCASE,
+  CreationDate DATETIME,
+  LastChanged DATETIME,
+  PRIMARY KEY (AssetID, IfIndex, IpAddress)
+);
+CREATE TABLE tblSNMPIpAddress (
+  AssetID INTEGER NOT NULL,
+  IfIndex INT NOT NULL,
+  IpAddress TEXT NOT NULL,
+  SubnetMask TEXT,
+  LastChanged DATETIME,
+  PRIMARY KEY (AssetID, IfIndex, IpAddress)
+);
+CREATE TABLE tblUps (
+  AssetID INTEGER NOT NULL PRIMARY KEY,
+  Manufacturer TEXT,
+  Model TEXT,
+  BatteryStatus INT,
+  ChargeRemaining INT
+);
+-- The changes the scans made to assets' tblAssetCustom rows (Source: 1 IP scan).
+CREATE TABLE tblAssetChangeLog (
+  ChangeID INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetID INTEGER NOT NULL,
+  Field TEXT NOT NULL,
+  OldValue TEXT,
+  NewValue TEXT,
+  Source INT NOT NULL,
+  Changed DATETIME NOT NULL
+);
+-- Assets waiting for device recognition.
+CREATE TABLE tsysRecognitionQueue (
+  QueueID INTEGER PRIMARY KEY AUTOINCREMENT,
+  AssetID INTEGER NOT NULL UNIQUE,
+  Priority INT NOT NULL,
+  Queued DATETIME NOT NULL
 );

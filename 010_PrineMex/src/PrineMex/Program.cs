@@ -6,6 +6,7 @@ using PrineMex.BL;
 using PrineMex.BL.Echo;
 using PrineMex.BL.Helper;
 using PrineMex.BL.Jobs;
+using PrineMex.BL.Recognition;
 using PrineMex.Config;
 using PrineMex.Deployment;
 using PrineMex.DL;
@@ -14,6 +15,7 @@ using PrineMex.DL.Warranty;
 using PrineMex.IBL;
 using PrineMex.IBL.Echo;
 using PrineMex.IBL.Helper;
+using PrineMex.IBL.Recognition;
 using PrineMex.IDL;
 using PrineMex.IDL.Warranty;
 using PrineMex.Interfaces;
@@ -63,7 +65,10 @@ namespace PrineMex
             services.AddSingleton<IDB>(DB.Instance);
             services.AddSingleton<IDbContextFactory, DbContextFactory>();
             services.AddSingleton<IThreadListManager, ThreadListManager>();
-            services.AddSingleton<IAssetScanner, AssetScanStandIn>();
+            services.AddSingleton<IIpScan, AssetScanProcessor>();
+            services.AddSingleton<IAssetFactory, AssetFactory>();
+            services.AddSingleton<IAssetManager, AssetManager>();
+            services.AddSingleton<IRecognitionQueueManager, RecognitionQueueManager>();
             services.AddSingleton<IEchoRelayConfigManager, EchoRelayConfigManager>();
             services.AddSingleton<ICloudApiManager, CloudApiManager>();
             services.AddSingleton<ICloudSyncStatusManager, CloudSyncStatusManager>();
@@ -83,11 +88,15 @@ namespace PrineMex
             AddJob<AlignCloudInstallationDetailsJob>(services);
             AddJob<HpWarrantyJob>(services);
             AddJob<PerformanceCounterScanningJob>(services);
+            AddJob<IpMasterJob>(services);
+            AddJob<DeviceDiscoveryProcessingJob>(services);
+            AddJob<ArpTableProcessingJob>(services);
             services.AddSingleton<JobScheduler>();
 
             var provider = services.BuildServiceProvider();
             CacheRegistry.ScanConfiguration = provider.GetRequiredService<ScanConfiguration>();
-            AssetRescanner.Scanner = provider.GetRequiredService<IAssetScanner>();
+            DiContainer.Services = provider;
+            AssetRescanner.Scanner = provider.GetRequiredService<IIpScan>();
             return provider;
         }
 

@@ -52,8 +52,8 @@ namespace Program.Tests.Service
             job.Execute(Run);
             Assert.Equal(8L, Sql("SELECT AssetID FROM tsysScanQueue"));
             Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tsysScanQueue"));
-            Assert.Contains("Asset 7 handed to the scan", Log());
-            Assert.Contains("Asset 9 handed to the scan", Log());
+            Assert.Contains("Asset 7 has no IP address to rescan.", Log());
+            Assert.Contains("Asset 9 has no IP address to rescan.", Log());
         }
 
         [Fact]

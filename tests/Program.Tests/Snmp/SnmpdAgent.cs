@@ -8,7 +8,7 @@ using SnmpSharpNet;
 
 namespace Program.Tests.Snmp
 {
-    /// <summary>Debian's snmpd on 127.0.0.1 at a free port, with its own config: a community and v3 users.</summary>
+    /// <summary>Debian's snmpd on 127.0.0.1 at a free port, with its own config: a community and v3 users, a sysObjectID and any further config lines (such as "override" values).</summary>
     public sealed class SnmpdAgent : IDisposable
     {
         public const string Community = "public";
@@ -20,7 +20,11 @@ namespace Program.Tests.Snmp
         private readonly string dir = Path.Combine(Path.GetTempPath(), "snmpd-" + Guid.NewGuid().ToString("N"));
         private readonly Process process;
 
-        public SnmpdAgent()
+        public SnmpdAgent() : this(SysObjectId)
+        {
+        }
+
+        internal SnmpdAgent(string sysObjectId, params string[] config)
         {
             using (var probe = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
             {
@@ -37,7 +41,7 @@ namespace Program.Tests.Snmp
                 $"createUser shaaes192c SHA \"{AuthPassword}\" AES192C \"{PrivPassword}\"",
                 "rouser shaaes192c priv",
                 $"sysDescr {SysDescr}",
-                $"sysObjectID .{SysObjectId}", ""));
+                $"sysObjectID .{sysObjectId}", string.Join("\n", config), ""));
 
             var start = new ProcessStartInfo("/usr/sbin/snmpd", $"-f -Lo -C -c {conf} udp:127.0.0.1:{Port}")
             {

@@ -13,7 +13,7 @@ namespace PrineMex.BL
     public static class AssetRescanner
     {
         /// <summary>The scan each queued asset goes to; set by the program at start.</summary>
-        public static IAssetScanner Scanner { get; set; }
+        public static IIpScan Scanner { get; set; }
 
         public static void CheckForScans()
         {

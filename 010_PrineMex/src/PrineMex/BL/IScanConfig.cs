@@ -1,4 +1,5 @@
 using PrineMex.BL.DatabaseCache;
+using PrineMex.Utilities.Filters;
 using Ralvorix.Security;
 
 namespace PrineMex.BL
@@ -21,5 +22,8 @@ namespace PrineMex.BL
         int DeploymentThreads { get; set; }
 
         int MaxDeploymentThreads { get; }
+
+        /// <summary>The MAC addresses no asset is made of.</summary>
+        MacAddressBlackListFilter MacAddressBlackListFilter { get; }
     }
 }

@@ -2,11 +2,12 @@ using System;
 using PrineMex.BL;
 using PrineMex.BL.DatabaseCache;
 using PrineMex.Utilities;
+using PrineMex.Utilities.Filters;
 using Ralvorix.Security;
 
 namespace PrineMex.Config
 {
-    /// <summary>This server's scan settings: its name, the global config row, the warranty API keys, the scan servers, the licence, the credential encryption and the deployment thread limit (appSetting "MaxDeploymentThreads").</summary>
+    /// <summary>This server's scan settings: its name, the global config row, the warranty API keys, the scan servers, the licence, the credential encryption, the deployment thread limit and the MAC blacklist (appSetting "MaxDeploymentThreads").</summary>
     public class ScanConfiguration : IScanConfig
     {
         public string ThisServer { get; } = Environment.MachineName;
@@ -24,5 +25,8 @@ namespace PrineMex.Config
         public int DeploymentThreads { get; set; }
 
         public int MaxDeploymentThreads => ConfigurationReader.GetIntSetting("MaxDeploymentThreads", 10);
+
+        /// <summary>Read afresh for each use, so the console's changes count at once.</summary>
+        public MacAddressBlackListFilter MacAddressBlackListFilter => new MacAddressBlackListFilter();
     }
 }

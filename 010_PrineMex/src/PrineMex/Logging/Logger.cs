@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using PrineMex.Domain.Scanning;
 
 namespace PrineMex.Logging
 {
@@ -69,5 +70,19 @@ namespace PrineMex.Logging
         }
 
         public static void Error(string message, Exception ex) => LogSection(Logging.LogSection.Global, LogLevel.Error, ex, message);
+
+        public static void Warn(string message) => LogSection(Logging.LogSection.Global, LogLevel.Warn, message);
+
+        public static void DBG(Exception ex, string message) => LogSection(Logging.LogSection.Global, LogLevel.Debug, ex, message);
+
+        public static void DBG(IScanningAsset asset, Exception ex) => LogSection(Logging.LogSection.Global, LogLevel.Debug, ex, About(asset));
+
+        public static void Info(IScanningAsset asset, Exception ex) => LogSection(Logging.LogSection.Global, LogLevel.Info, ex, About(asset));
+
+        /// <summary>A message about a scanned asset, headed by its IP address and id.</summary>
+        public static void LogSection(LogSection section, LogLevel level, IScanningAsset asset, string message) =>
+            LogSection(section, level, About(asset) + ": " + message);
+
+        private static string About(IScanningAsset asset) => "Asset " + asset.IpAddress + (string.IsNullOrEmpty(asset.AssetID) ? "" : " (" + asset.AssetID + ")");
     }
 }

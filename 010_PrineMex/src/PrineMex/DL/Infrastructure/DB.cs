@@ -63,6 +63,17 @@ namespace PrineMex.DL.Infrastructure
             return command;
         }
 
+        public void AddParameterWithValue(DbCommand command, string name, object value) => command.Parameters.Add(NewDBParameter(name, value));
+
+        public DbDataAdapter NewDbDataAdapter() => Factory.CreateDataAdapter();
+
+        /// <summary>The first column of the first row, or null when there is none.</summary>
+        public object ExecuteScalar(IDbConnection connection, string sql, params DbParameter[] parameters)
+        {
+            using (var command = NewDbCommand(sql, connection, parameters))
+                return command.ExecuteScalar();
+        }
+
         public DbParameter NewDBParameter(string name, object value)
         {
             var parameter = Factory.CreateParameter();
