@@ -47,10 +47,13 @@ CREATE TABLE tblAssetRelationTypes (
   Name TEXT NOT NULL,
   Kind INTEGER NOT NULL
 );
+-- Asset-to-asset relations; Type is the relation type (tblAssetRelationTypes), as the IP scan also stores it.
 CREATE TABLE tblAssetRelations (
+  RelationID INTEGER PRIMARY KEY AUTOINCREMENT,
   ParentAssetID INTEGER NOT NULL,
   ChildAssetID INTEGER NOT NULL,
-  RelationTypeID INTEGER NOT NULL
+  Type INTEGER NOT NULL,
+  Comments TEXT
 );
 CREATE TABLE tblAssetUserRelations (
   AssetID INTEGER NOT NULL,
@@ -112,8 +115,7 @@ CREATE TABLE tblDashboardPages (
 );
 
 -- Dashboard widgets.
--- The asset's type (LS.Enums.AssetType); the OT assets widget counts by it.
-ALTER TABLE tblAssets ADD COLUMN AssetType INTEGER;
+-- tblAssets.AssetType (LS.Enums.AssetType) is what the OT assets widget counts by.
 -- Saved settings of each user's widgets, by widget and its instance on the dashboard.
 CREATE TABLE tblWidgetSettings (
   WebUserID INTEGER NOT NULL,

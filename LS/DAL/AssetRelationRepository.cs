@@ -13,7 +13,7 @@ namespace LS.DAL
         private const string Relations =
             "SELECT r.ParentAssetID, p.AssetName AS ParentAssetName, r.ChildAssetID, c.AssetName AS ChildAssetName, t.Name AS RelationTypeName " +
             "FROM tblAssetRelations r JOIN tblAssets p ON p.AssetID = r.ParentAssetID JOIN tblAssets c ON c.AssetID = r.ChildAssetID " +
-            "JOIN tblAssetRelationTypes t ON t.RelationTypeID = r.RelationTypeID ";
+            "JOIN tblAssetRelationTypes t ON t.RelationTypeID = r.Type ";
 
         public List<AssetRelation> GetParentRelations(int assetId) => ReadRelations(Relations + "WHERE r.ChildAssetID = @assetId ORDER BY p.AssetName", assetId);
 

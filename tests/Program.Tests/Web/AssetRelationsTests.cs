@@ -15,7 +15,7 @@ namespace Program.Tests.Web
             _site.AddUser("other", false, "View");
             _site.Sql("INSERT INTO tblAssets (AssetID, AssetName) VALUES (1, 'rack-1'), (2, 'server-1'), (3, 'disk-a'), (4, 'disk-b')");
             _site.Sql("INSERT INTO tblAssetRelationTypes (RelationTypeID, Name, Kind) VALUES (1, 'Contains', 1), (2, 'Owner', 2)");
-            _site.Sql("INSERT INTO tblAssetRelations (ParentAssetID, ChildAssetID, RelationTypeID) VALUES (1, 2, 1), (2, 3, 1), (2, 4, 1)");
+            _site.Sql("INSERT INTO tblAssetRelations (ParentAssetID, ChildAssetID, Type) VALUES (1, 2, 1), (2, 3, 1), (2, 4, 1)");
             _site.Sql("INSERT INTO tblAssetUserRelations (AssetID, Username, RelationTypeID, EndDate) VALUES (2, 'carol', 2, NULL), (2, 'dave', 2, '2001-01-01')");
         }
 
