@@ -212,8 +212,9 @@ public class Configuration_Serveroptions_Default : LS.NoViewStatePage
 		if (!string.IsNullOrEmpty(password) && password != "*****")
 		{
 			columns.Add("ProxyPassword = @ProxyPassword, ProxyPasswordHash = @ProxyPasswordHash");
-			parameters.Add(DB.NewDBParameter("@ProxyPassword", new Ralvorix.Security.CredentialEncryption().EncodePassword(password).Encrypted));
-			parameters.Add(DB.NewDBParameter("@ProxyPasswordHash", new Ralvorix.Security.CredentialEncryption().KeyHash));
+			var encrypted = new Ralvorix.Security.CredentialEncryption().EncodePassword(password);
+			parameters.Add(DB.NewDBParameter("@ProxyPassword", encrypted.Encrypted));
+			parameters.Add(DB.NewDBParameter("@ProxyPasswordHash", encrypted.Hash));
 		}
 		DB.ExecuteNonQuery("UPDATE tsysASServers SET " + string.Join(", ", columns) + " WHERE Servername = @server", parameters.ToArray());
 		if (Servers.Count > 1)
