@@ -11,7 +11,7 @@ namespace SnmpSharpNet
     public enum SnmpVersion { V1 = 0, V2 = 1, V3 = 3 }
 
     /// <summary>PDU types, by their context tag (RFC 3416 §3).</summary>
-    public enum PduType : byte { Get = 0xA0, GetNext = 0xA1, Response = 0xA2, Set = 0xA3, GetBulk = 0xA5, Inform = 0xA6, V2Trap = 0xA7, Report = 0xA8 }
+    public enum PduType : byte { Get = 0xA0, GetNext = 0xA1, Response = 0xA2, GetBulk = 0xA5, Report = 0xA8 }
 
     public static class SnmpConstants
     {

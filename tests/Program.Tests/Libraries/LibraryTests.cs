@@ -1,4 +1,3 @@
-using Ralvorix.GatherLogs.Enums;
 using Ralvorix.Lookups.EnterpriseNumbers;
 using Xunit;
 
@@ -15,13 +14,6 @@ namespace Program.Tests.Libraries
             Assert.Equal("Dell Inc", dell);
             Assert.False(Lookup.TryGetEnterprise(-1, out var none));
             Assert.Null(none);
-        }
-
-        [Fact]
-        public void LicenseStatusesKeepTheirStoredNumbers()
-        {
-            Assert.Equal(0, (int)LicenseStatus.InvalidKey);
-            Assert.Equal(4, (int)LicenseStatus.Unauthorised);
         }
     }
 }

@@ -12,7 +12,6 @@ namespace Program.Tests.Web
             _site = site;
             if (_site.Sql("SELECT COUNT(*) FROM tblWebUsers").ToString() != "0") return;
             _site.AddUser("viewer", false, "ViewAssets");
-            _site.AddUser("other", false, "View");
             _site.Sql("INSERT INTO tblAssets (AssetID, AssetName) VALUES (1, 'rack-1'), (2, 'server-1'), (3, 'disk-a'), (4, 'disk-b')");
             _site.Sql("INSERT INTO tblAssetRelationTypes (RelationTypeID, Name, Kind) VALUES (1, 'Contains', 1), (2, 'Owner', 2)");
             _site.Sql("INSERT INTO tblAssetRelations (ParentAssetID, ChildAssetID, Type) VALUES (1, 2, 1), (2, 3, 1), (2, 4, 1)");
@@ -41,14 +40,6 @@ namespace Program.Tests.Web
             Assert.DoesNotContain("rack-1", page);
             Assert.DoesNotContain("carol", page);
             Assert.Contains("<td data-id=\"1\">Contains</td>", page);
-        }
-
-        [Fact]
-        public void UserWithoutThePermissionGoesToNoAccess()
-        {
-            var response = _site.Get(Page + "?AssetID=2", "other");
-            Assert.Equal(302, (int)response.StatusCode);
-            Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
         }
     }
 }

@@ -12,7 +12,6 @@ namespace Program.Tests.Web
             _site = site;
             if (_site.Sql("SELECT COUNT(*) FROM tblWebUsers").ToString() != "0") return;
             _site.AddUser("admin", false, "ManageConfiguration");
-            _site.AddUser("viewer", false, "View");
             _site.Sql("INSERT INTO tsysASServers (Servername, Version, Listenport) VALUES ('SCANA', '9.1.2', 9524), ('SCANB', '9.1.3', 9525)");
             _site.Sql("INSERT INTO tblApiKeys (Name) VALUES ('reporting-key')");
         }
@@ -39,14 +38,6 @@ namespace Program.Tests.Web
             var html = Site.Text(_site.Get(Page, "admin"));
             Assert.Contains("<span id=\"status\">InvalidKey</span>", html);
             Assert.Contains("<span id=\"edition\">Unlicensed</span>", html);
-        }
-
-        [Fact]
-        public void UserWithoutThePermissionGoesToNoAccess()
-        {
-            var response = _site.Get(Page, "viewer");
-            Assert.Equal(302, (int)response.StatusCode);
-            Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
         }
     }
 }

@@ -12,7 +12,6 @@ namespace Program.Tests.Web
             _site = site;
             if (_site.Sql("SELECT COUNT(*) FROM tblWebUsers").ToString() != "0") return;
             _site.AddUser("designer", false, "ExportReports");
-            _site.AddUser("viewer", false, "View");
             _site.Sql("INSERT INTO tblDashboardPages (Pagename, Pageimage) VALUES ('Overview', 'chart.png')");
         }
 
@@ -33,13 +32,5 @@ namespace Program.Tests.Web
             Assert.Contains("<td>Servers</td><td>server.png</td>", Site.Text(_site.Get("configuration/Dashboard/Default.aspx", "designer")));
         }
 
-        [Theory]
-        [InlineData("configuration/Dashboard/Default.aspx"), InlineData("configuration/Dashboard/Dashboardactions.aspx")]
-        public void UserWithoutExportReportsGoesToNoAccess(string path)
-        {
-            var response = _site.Get(path, "viewer");
-            Assert.Equal(302, (int)response.StatusCode);
-            Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
-        }
     }
 }

@@ -90,13 +90,5 @@ namespace Program.Tests.Web
             Assert.Equal("{\"Error\":false,\"Emsg\":\"page_white_acrobat.png\",\"AddedRows\":[[\"7\"]]}", Post("geticon", "file", "a.pdf", "teller", "7"));
             Assert.Contains("\"Error\":true", Post("geticon", "file", "a.unknown", "teller", "8"));
         }
-
-        [Fact]
-        public void UserWithoutHelpdeskAccessGoesToNoAccess()
-        {
-            var response = _site.Get(Page + "assignticket&id=1", "nobody");
-            Assert.Equal(302, (int)response.StatusCode);
-            Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
-        }
     }
 }

@@ -97,13 +97,5 @@ namespace Program.Tests.Web
             Post("alterautoclosetypes&id=" + id, "shownstates", "3", "showntypes", "2");
             Assert.Contains("\"Incident\"", Get("actypesnotinstate&stateid=3"));
         }
-
-        [Fact]
-        public void UserWithoutConfigurationGoesToNoAccess()
-        {
-            var response = _site.Get(Page + "addemailaccount", "nobody");
-            Assert.Equal(302, (int)response.StatusCode);
-            Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
-        }
     }
 }

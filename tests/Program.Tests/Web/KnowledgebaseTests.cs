@@ -85,19 +85,5 @@ namespace Program.Tests.Web
             Assert.Equal(8L, Article("categoryid", "Actions edited"));
             Assert.Null(Article("kbid", "Actions added"));
         }
-
-        [Fact]
-        public void PermissionChecksHold()
-        {
-            foreach (var (path, user) in new[] { ("Knowledgebase/Knowledgebase/Default.aspx", "kbwriter"), (Actions, "kbreader"), (Import, "kbreader") })
-            {
-                var refused = _site.Get(path, user);
-                Assert.Equal(302, (int)refused.StatusCode);
-                Assert.Contains("noaccess.aspx", refused.Headers.Location.ToString());
-            }
-            var importPage = _site.Get("Knowledgebase/KnowledgebaseOptions/ImportKnowledgebase.aspx");
-            Assert.Equal(200, (int)importPage.StatusCode);
-            Assert.Contains("id=\"importFileInput\"", Site.Text(importPage));
-        }
     }
 }

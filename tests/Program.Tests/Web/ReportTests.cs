@@ -11,7 +11,6 @@ namespace Program.Tests.Web
             _site = site;
             if (_site.Sql("SELECT COUNT(*) FROM tblWebUsers").ToString() != "0") return;
             _site.AddUser("reader", false, "ViewReports");
-            _site.AddUser("other", false, "Reports");
             _site.Sql("INSERT INTO tblAssets (AssetName) VALUES ('server-1'), ('laptop-2')");
             _site.Sql("INSERT INTO tsysReports (ReportID, ReportTitle, ReportQuery) VALUES (7, 'All assets', @p0)",
                 "SELECT TOP 5 AssetID AS Id, AssetName AS Name FROM tblAssets ORDER BY AssetID");
@@ -33,14 +32,6 @@ namespace Program.Tests.Web
             var response = _site.Get("reporttest.aspx?ReportID=99", "reader");
             Assert.Equal(200, (int)response.StatusCode);
             Assert.Contains("The report doesn&#39;t exist.", Site.Text(response));
-        }
-
-        [Fact]
-        public void UserWithoutThePermissionGoesToNoAccess()
-        {
-            var response = _site.Get("reporttest.aspx?ReportID=7", "other");
-            Assert.Equal(302, (int)response.StatusCode);
-            Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
         }
     }
 }

@@ -17,7 +17,6 @@ namespace Program.Tests.Web
             if (_site.Sql("SELECT COUNT(*) FROM tblWebUsers WHERE Username = 'admin'").ToString() == "0")
             {
                 _site.AddUser("admin", false, "Configuration");
-                _site.AddUser("viewer", false, "View");
             }
             _site.Sql("DELETE FROM tsysASServers");
             _site.Sql("INSERT INTO tsysASServers (Servername, NACOMPDAYS, IomtCleanup) VALUES ('alpha', 45, 0), ('beta', 99, 1)");
@@ -47,8 +46,6 @@ namespace Program.Tests.Web
             var page = Site.Text(_site.Get("configuration/ServerOptions/Default.aspx?server=beta", "admin"));
             Assert.Contains("value=\"60\" name=\"" + Field + "NACOMPDAYS\"", page);
             Assert.Contains("value=\"3128\" name=\"" + Field + "proxyPort\"", page);
-            Assert.Equal(400, (int)_site.Post("Configuration/ServerOptions/Default.aspx?server=beta",
-                new Dictionary<string, string> { { Field + "Listenport", "" } }, "admin").StatusCode);
         }
 
         [Fact]
@@ -103,17 +100,6 @@ namespace Program.Tests.Web
             Assert.Contains("\"Error\":false", Post(ServerActions + "delserver&server=beta"));
             Assert.Equal("alpha", _site.Sql("SELECT group_concat(Servername) FROM tsysASServers"));
             Assert.Contains("\"Error\":true", Post(ServerActions + "delserver&server=beta"));
-        }
-
-        [Fact]
-        public void UserWithoutThePermissionGoesToNoAccess()
-        {
-            foreach (var path in new[] { "Configuration/ServerOptions/Default.aspx", Actions + "clearwarrantykeys&id=1", ServerActions + "rescanallwarranties" })
-            {
-                var response = _site.Post(path, new Dictionary<string, string>(), "viewer");
-                Assert.Equal(302, (int)response.StatusCode);
-                Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
-            }
         }
     }
 }

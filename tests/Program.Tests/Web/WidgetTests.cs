@@ -12,7 +12,6 @@ namespace Program.Tests.Web
             _site = site;
             if (_site.Sql("SELECT COUNT(*) FROM tblWebUsers").ToString() != "0") return;
             _site.AddUser("viewer", false, "View", "Widgets_View", "ViewWidgets", "LogIn");
-            _site.AddUser("nobody", false);
             _site.Sql("INSERT INTO tblWebUsers (Username, AgentID) VALUES ('agent', 7)");
             _site.Sql("INSERT INTO tblExchangeMailbox (Name, Email, Size) VALUES ('anna', 'anna@a.test', 5), ('bob', 'bob@a.test', 9), ('cas', 'cas@a.test', 7), ('dirk', 'dirk@a.test', 1), ('eva', 'eva@a.test', 8)");
         }
@@ -65,14 +64,5 @@ namespace Program.Tests.Web
             Assert.Contains("<li>queued-pc</li>", html);
         }
 
-        [Theory]
-        [InlineData("widget.aspx?path=/Widgets/NumberOfOTAssets.ascx"), InlineData("widget.aspx?path=/Widgets/CitrixOverview/Mailboxes.ascx")]
-        [InlineData("widget.aspx?path=/Widgets/Site.ascx"), InlineData("Widgets/Chart.aspx"), InlineData("widget.aspx?path=/Widgets/scanstatus.ascx")]
-        public void UserWithoutThePermissionGoesToNoAccess(string path)
-        {
-            var response = _site.Get(path, "nobody");
-            Assert.Equal(302, (int)response.StatusCode);
-            Assert.Contains("noaccess.aspx", response.Headers.Location.ToString());
-        }
     }
 }

@@ -22,7 +22,6 @@ namespace PrineMex.Utilities.IpScanning
     /// <summary>A web server's answer on one port.</summary>
     public class HttpInfo
     {
-        public int Port { get; set; }
         public HttpProtocol HttpProtocol { get; set; }
         public int StatusCode { get; set; }
         public string Server { get; set; }
@@ -93,7 +92,6 @@ namespace PrineMex.Utilities.IpScanning
                 var title = Regex.Match(page, @"<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 return new HttpInfo
                 {
-                    Port = port,
                     HttpProtocol = protocol,
                     StatusCode = (int)response.StatusCode,
                     Server = response.Headers["Server"] ?? string.Empty,
