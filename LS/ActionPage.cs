@@ -6,10 +6,12 @@ namespace LS
     /// <summary>Base of the pages the console's scripts post actions to; replies go out as JSON text, which the scripts JSON.parse.</summary>
     public class ActionPage : NoViewStatePage
     {
-        protected void Reply(bool error, string message)
+        protected void Reply(bool error, string message) => Reply(new { Error = error, Emsg = message });
+
+        protected void Reply(object answer)
         {
             Response.ContentType = "text/html";
-            Response.Write(new JavaScriptSerializer().Serialize(new { Error = error, Emsg = message }));
+            Response.Write(new JavaScriptSerializer().Serialize(answer));
             Response.End();
         }
 

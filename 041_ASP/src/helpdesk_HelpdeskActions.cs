@@ -11,7 +11,7 @@ using LS.Enums;
 /// Code-behind of the help desk's popup actions: the assign-ticket and change-types forms post back
 /// here, and the editor's drop zone asks for a file's icon (geticon). Every answer is JSON text.
 /// </summary>
-public partial class helpdesk_HelpdeskActions : LS.NoViewStatePage, IRequiresSessionState
+public partial class helpdesk_HelpdeskActions : LS.ActionPage, IRequiresSessionState
 {
     protected HtmlForm frmAssignTicket;
     protected HtmlForm frmchangetypes;
@@ -74,11 +74,5 @@ public partial class helpdesk_HelpdeskActions : LS.NoViewStatePage, IRequiresSes
             DB.NewDBParameter("@id", ticketId), DB.NewDBParameter("@aid", agentId));
         DB.ExecuteNonQuery("INSERT INTO htblticketsubscribers (ticketid, agentid, subscriptiontype) VALUES (@id, @aid, @type)",
             DB.NewDBParameter("@id", ticketId), DB.NewDBParameter("@aid", agentId), DB.NewDBParameter("@type", int.Parse(type)));
-    }
-
-    private void Reply(object answer)
-    {
-        Response.Write(new JavaScriptSerializer().Serialize(answer));
-        Response.End();
     }
 }

@@ -14,7 +14,7 @@ using LS.Enums;
 /// and automatic close rules. It answers the forms' JSON requests, loads what the edit forms show and
 /// saves each form's post. No mail server is contacted here.
 /// </summary>
-public partial class configuration_HelpdeskEmail_HelpdeskEmailActions : LS.NoViewStatePage, IRequiresSessionState
+public partial class configuration_HelpdeskEmail_HelpdeskEmailActions : LS.ActionPage, IRequiresSessionState
 {
     protected HtmlForm addemailaccountfrm;
     protected HtmlForm Form2;
@@ -144,12 +144,6 @@ public partial class configuration_HelpdeskEmail_HelpdeskEmailActions : LS.NoVie
     private void Rows(string sql, params DbParameter[] parameters) =>
         Reply(new { AddedRows = DB.ExecuteDataset(sql, parameters).Rows.Cast<DataRow>()
             .Select(row => new[] { row[0].ToString(), System.Web.HttpUtility.HtmlEncode(row[1]), row[2].ToString() }) });
-
-    private void Reply(object answer)
-    {
-        Response.Write(new JavaScriptSerializer().Serialize(answer));
-        Response.End();
-    }
 
     private string Form(string name) => Request.Form[name] ?? "";
 
