@@ -37,14 +37,14 @@ namespace LS
             return parameter;
         }
 
-        /// <summary>Runs a query and returns its first result as a table.</summary>
+        /// <summary>Runs a query and returns its first result as a table, which enforces no constraint (a LEFT JOIN's NULLs stand in NOT NULL columns).</summary>
         public static DataTable ExecuteDataset(string sql, params DbParameter[] parameters)
         {
             using (var connection = Open())
             using (var command = Command(connection, sql, parameters))
             using (var reader = command.ExecuteReader())
             {
-                var table = new DataTable();
+                var table = new DataSet { EnforceConstraints = false }.Tables.Add();
                 table.Load(reader);
                 return table;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using LS.Controllers;
 using LS.Enums;
 
@@ -18,7 +19,8 @@ namespace LS.CF
             dsservices = DB.ExecuteDataset("SELECT Servername, Version, Listenport FROM tsysASServers ORDER BY Servername");
             licenseEdition = license.Edition;
             licenseStatus = license.Status;
-            serviceversion = Convert.ToString(DB.ExecuteScalar("SELECT MAX(Version) FROM tsysASServers"));
+            serviceversion = dsservices.Rows.Cast<DataRow>().Select(row => Convert.ToString(row["Version"]))
+                .OrderByDescending(version => Version.TryParse(version, out var parsed) ? parsed : new Version()).FirstOrDefault() ?? "";
             // The licence check accepts no key, so there is no validity date, trial or agent trial.
             validuntil = "";
             webversion = General.GetWebversion(true);

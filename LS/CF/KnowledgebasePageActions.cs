@@ -13,7 +13,7 @@ namespace LS.CF
     /// file (field <c>importFile</c>) whose first row is the header and whose columns are Title, Category,
     /// Content and Attachments (absolute paths on the web server, separated by '|'). Each row becomes an
     /// article; a category missing from the database is added. The answer is JSON: error, success,
-    /// failure, message and rowerrors (rowNumber counts the header as row 1, as a spreadsheet does).
+    /// failure, message and rowerrors (rowNumber is the file's line the row starts on; the header is row 1).
     /// </summary>
     public class KnowledgebasePageActions : NoViewStatePage
     {
@@ -32,16 +32,21 @@ namespace LS.CF
             if (!".csv".Equals(Path.GetExtension(file.FileName), StringComparison.OrdinalIgnoreCase)) return Refused("Only .CSV files are accepted.");
             var rowErrors = new List<object>();
             var success = 0;
-            using (var parser = new TextFieldParser(file.InputStream) { TextFieldType = FieldType.Delimited, HasFieldsEnclosedInQuotes = true })
+            var lines = new StreamReader(file.InputStream).ReadToEnd().Split('\n');
+            // Parses from line "first" on; after a malformed row, again from the row after it, which the parser took into the malformed one.
+            for (var first = 2; first <= lines.Length;)
+            using (var parser = new TextFieldParser(new StringReader(string.Join("\n", lines, first - 1, lines.Length - first + 1))) { TextFieldType = FieldType.Delimited, HasFieldsEnclosedInQuotes = true })
             {
                 parser.SetDelimiters(",");
-                var rowNumber = 1;
-                for (parser.ReadFields(); !parser.EndOfData;)
+                var offset = first - 1;
+                first = lines.Length + 1;
+                while (!parser.EndOfData)
                 {
-                    rowNumber++;
+                    var rowNumber = offset + (int)parser.LineNumber;
+                    while (lines[rowNumber - 1].Trim() == "") rowNumber++;
                     string[] fields;
                     try { fields = parser.ReadFields(); }
-                    catch (MalformedLineException ex) { rowErrors.Add(new { rowNumber, message = ex.Message }); continue; }
+                    catch (MalformedLineException) { rowErrors.Add(new { rowNumber, message = "The row is not valid CSV." }); first = rowNumber + 1; break; }
                     Func<int, string> field = i => i < fields.Length ? fields[i].Trim() : "";
                     if (field(0) == "") { rowErrors.Add(new { rowNumber, message = "The article has no title." }); continue; }
                     if (field(1) == "") { rowErrors.Add(new { rowNumber, message = "The article has no category." }); continue; }

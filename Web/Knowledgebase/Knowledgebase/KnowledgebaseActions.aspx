@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="Knowledgebase_Knowledgebase_KnowledgebaseActions" %>
+<%@ Page Language="C#" ValidateRequest="false" Inherits="Knowledgebase_Knowledgebase_KnowledgebaseActions" %>
 <script runat="server">
   string Field(string column)
   {

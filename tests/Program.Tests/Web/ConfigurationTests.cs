@@ -12,7 +12,7 @@ namespace Program.Tests.Web
             _site = site;
             if (_site.Sql("SELECT COUNT(*) FROM tblWebUsers").ToString() != "0") return;
             _site.AddUser("admin", false, "ManageConfiguration");
-            _site.Sql("INSERT INTO tsysASServers (Servername, Version, Listenport) VALUES ('SCANA', '9.1.2', 9524), ('SCANB', '9.1.3', 9525)");
+            _site.Sql("INSERT INTO tsysASServers (Servername, Version, Listenport) VALUES ('SCANA', '9.1.2', 9524), ('SCANB', '10.1.3', 9525)");
             _site.Sql("INSERT INTO tblApiKeys (Name) VALUES ('reporting-key')");
         }
 
@@ -25,7 +25,7 @@ namespace Program.Tests.Web
             Assert.Contains("<td>SCANA</td>", html);
             Assert.Contains("<td>SCANB</td>", html);
             Assert.Contains("<td>reporting-key</td>", html);
-            Assert.Contains("<span id=\"serviceversion\">9.1.3</span>", html);
+            Assert.Contains("<span id=\"serviceversion\">10.1.3</span>", html);
             Assert.Matches("<span id=\"webversion\">\\d+\\.\\d+\\.\\d+\\.\\d+</span>", html);
             Assert.Contains("<span id=\"edition\">Unlicensed</span>", html);
             Assert.Contains("<span id=\"status\">InvalidKey</span>", html);

@@ -57,10 +57,11 @@ namespace Program.Tests.Web
         [Fact]
         public void RowWithoutTitleIsReportedAndTheOthersImported()
         {
-            var answer = Upload("mixed.csv", "Title,Category,Content,Attachments\nMixed one,Mixed,a,\n,Mixed,b,\nMixed three,Mixed,c,/nowhere/x.png\nMixed four,Mixed,d,\n");
-            Assert.Contains("\"error\":true,\"success\":2,\"failure\":2", answer);
-            Assert.Contains("{\"rowNumber\":3,\"message\":\"The article has no title.\"}", answer);
-            Assert.Contains("{\"rowNumber\":4,\"message\":\"Attachment not found: /nowhere/x.png\"}", answer);
+            var answer = Upload("mixed.csv", "Title,Category,Content,Attachments\nMixed one,Mixed,a,\n\n,Mixed,b,\n\"Mixed bad,Mixed,x,\nMixed three,Mixed,\"c\",/nowhere/x.png\nMixed four,Mixed,d,\n");
+            Assert.Contains("\"error\":true,\"success\":2,\"failure\":3", answer);
+            Assert.Contains("{\"rowNumber\":4,\"message\":\"The article has no title.\"}", answer);
+            Assert.Contains("{\"rowNumber\":5,\"message\":\"The row is not valid CSV.\"}", answer);
+            Assert.Contains("{\"rowNumber\":6,\"message\":\"Attachment not found: /nowhere/x.png\"}", answer);
             Assert.NotNull(Article("kbid", "Mixed four"));
             Assert.Null(Article("kbid", "Mixed three"));
         }
@@ -80,8 +81,8 @@ namespace Program.Tests.Web
             var id = Article("kbid", "Actions added").ToString();
             Assert.EndsWith("?kbid=" + id, added.Headers.Location.ToString());
             Assert.Contains("value=\"Actions added\"", Site.Text(_site.Get(Actions + "?kbid=" + id, "kbwriter")));
-            _site.Post(Actions + "?kbid=" + id, new Dictionary<string, string> { ["kbid"] = id, ["title"] = "Actions edited", ["categoryid"] = "8", ["text"] = "second" }, "kbwriter");
-            Assert.Equal("second", Article("text", "Actions edited"));
+            _site.Post(Actions + "?kbid=" + id, new Dictionary<string, string> { ["kbid"] = id, ["title"] = "Actions edited", ["categoryid"] = "8", ["text"] = "<p>Step <b>two</b></p>" }, "kbwriter");
+            Assert.Equal("<p>Step <b>two</b></p>", Article("text", "Actions edited"));
             Assert.Equal(8L, Article("categoryid", "Actions edited"));
             Assert.Null(Article("kbid", "Actions added"));
         }

@@ -64,6 +64,8 @@ namespace Program.Tests.Web
         {
             Assert.Contains("\"Error\":false", Post(Actions + "changeiomtcleanup", "servername", "alpha", "enable", "1"));
             Assert.Equal("alpha", _site.Sql("SELECT group_concat(Servername) FROM tsysASServers WHERE IomtCleanup = 1"));
+            Assert.Contains("\"Error\":true", Post(Actions + "changeiomtcleanup", "servername", "gamma", "enable", "1"));
+            Assert.Equal("alpha", _site.Sql("SELECT group_concat(Servername) FROM tsysASServers WHERE IomtCleanup = 1"));
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace Program.Tests.Web
         [Fact]
         public void OtAssetsWidgetCountsTheOtAssets()
         {
-            _site.Sql("INSERT INTO tblAssets (AssetName, AssetType) VALUES ('plc1', 0), ('pc1', 5), ('plc2', 0), ('pc2', 2)");
+            _site.Sql("INSERT INTO tblAssets (AssetName, AssetType) VALUES ('plc1', 18), ('pc1', 5), ('plc2', 18), ('unknown1', 0)");
             Assert.Contains("<span class=\"count\">2</span> OT assets", Widget("/Widgets/NumberOfOTAssets.ascx", "viewer"));
         }
 
@@ -55,12 +55,12 @@ namespace Program.Tests.Web
         public void ScanStatusWidgetShowsTheQueueAndTheDiskFromTheDatabase()
         {
             _site.Sql("INSERT INTO tsysASServers (Servername, LastSeen, DiskSize, DiskFree) VALUES ('scan1', datetime('now', 'localtime'), @p0, @p1)", 100L << 30, 5L << 30);
-            _site.Sql("INSERT INTO tblAssets (AssetName) VALUES ('queued-pc'); INSERT INTO tsysScanQueue (AssetID) VALUES (last_insert_rowid())");
+            _site.Sql("INSERT INTO tblAssets (AssetName) VALUES ('queued-pc'); INSERT INTO tsysScanQueue (AssetID) VALUES (last_insert_rowid()), (9999)");
             var html = Widget("/Widgets/scanstatus.ascx", "viewer");
             Assert.Contains("Scan server up", html);
             Assert.Contains("<span class=\"used\">95</span> GB used of <span class=\"total\">100</span> GB, <span class=\"free\">5</span> GB free", html);
             Assert.Contains("<div class=\"diskred\" style=\"width: 95%\">", html);
-            Assert.Contains("<span class=\"queued\">1</span>", html);
+            Assert.Contains("<span class=\"queued\">2</span>", html);
             Assert.Contains("<li>queued-pc</li>", html);
         }
 
