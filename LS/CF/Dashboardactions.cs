@@ -18,7 +18,7 @@ namespace LS.CF
                 return;
             }
             results = DB.ExecuteDataset("INSERT INTO tblDashboardPages (Pagename, Pageimage) VALUES (@name, @image); " +
-                "SELECT PageID, Pagename, Pageimage FROM tblDashboardPages WHERE PageID = last_insert_rowid()",
+                "SELECT PageID, Pagename, Pageimage FROM tblDashboardPages WHERE PageID = SCOPE_IDENTITY()",
                 DB.NewDBParameter("@name", name), DB.NewDBParameter("@image", Field(page, "pageimage") ?? ""));
         }
 

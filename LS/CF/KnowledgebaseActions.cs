@@ -47,7 +47,7 @@ namespace LS.CF
 
         /// <summary>Adds an article; returns its id.</summary>
         public static int AddArticle(int categoryId, string title, string text) =>
-            Convert.ToInt32(DB.ExecuteScalar("INSERT INTO htblkb (categoryid, title, text, created, modified) VALUES (@categoryid, @title, @text, GETDATE(), GETDATE()); SELECT last_insert_rowid()",
+            Convert.ToInt32(DB.ExecuteScalar("INSERT INTO htblkb (categoryid, title, text, created, modified) VALUES (@categoryid, @title, @text, GETDATE(), GETDATE()); SELECT SCOPE_IDENTITY()",
                 DB.NewDBParameter("@categoryid", categoryId), DB.NewDBParameter("@title", title), DB.NewDBParameter("@text", text ?? "")));
     }
 }

@@ -30,7 +30,7 @@ namespace LS.Controllers.Helpdesk
         {
             var id = DB.ExecuteScalar("SELECT categoryid FROM htblkbcategories WHERE name = @name", DB.NewDBParameter("@name", name));
             if (id != null) return Convert.ToInt32(id);
-            id = DB.ExecuteScalar("INSERT INTO htblkbcategories (name) VALUES (@name); SELECT last_insert_rowid()", DB.NewDBParameter("@name", name));
+            id = DB.ExecuteScalar("INSERT INTO htblkbcategories (name) VALUES (@name); SELECT SCOPE_IDENTITY()", DB.NewDBParameter("@name", name));
             HttpRuntime.Cache.Remove(CacheKey);
             return Convert.ToInt32(id);
         }
