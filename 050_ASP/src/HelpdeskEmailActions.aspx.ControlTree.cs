@@ -69,9 +69,11 @@ namespace ASP
 
         private string Value(string column) => record == null ? "" : Enc(record[column]);
 
-        private static void Select(HtmlTextWriter __w, string id, string selected, params string[] options)
+        private static void Select(HtmlTextWriter __w, string id, string selected, params string[] options) => Select(__w, id, null, selected, options);
+
+        private static void Select(HtmlTextWriter __w, string id, string css, string selected, string[] options)
         {
-            __w.Write("<select id=\"" + id + "\" name=\"" + id + "\">");
+            __w.Write("<select id=\"" + id + "\" name=\"" + id + "\"" + (css == null ? "" : " class=\"" + css + "\"") + ">");
             for (var i = 0; i < options.Length; i += 2)
                 __w.Write("<option value=\"" + options[i] + "\"" + (options[i] == selected ? " selected=\"selected\"" : "") + ">" + Tr.Do(options[i + 1], Tr.TranslationEncoding.HTML) + "</option>");
             __w.Write("</select>");
@@ -112,7 +114,7 @@ namespace ASP
             Select(__w, f[7], edit ? v[7] : "1", "1", "Global", "2", "US Government", "3", "China");
             __w.Write(" <span id=\"graphTooltipIncoming\" class=\"graphTooltip\" title=\"" + Tr.Do("The Azure application's client secret", Tr.TranslationEncoding.HTML) + "\">?</span></td></tr>\r\n");
             __w.Write("<tr class=\"msGraphIncomingRow\"" + (protocol == "4" ? "" : " style=\"display: none;\"") + "><td>" + Tr.Do("Client secret") + ":</td><td><input type=\"password\" id=\"" + f[8] + "\" name=\"" + f[8] + "\" value=\"" + v[8] + "\"/> <label><input type=\"checkbox\" id=\"togglepassword\" class=\"togglePasswordModeMsGraph\"/>" + Tr.Do("Show") + "</label></td></tr>\r\n");
-            __w.Write("<tr class=\"basicAuthenticationIncomingRow\"><td colspan=\"2\"><label><input type=\"checkbox\" id=\"" + f[4] + "\" name=\"" + f[4] + "\" value=\"1\"" + Checked(!edit || v[4] == "1") + "/>" + Tr.Do("Authentication") + "</label>\r\n<table id=\"tblauth" + (edit ? "3" : "") + "\"><tr><td>" + Tr.Do("User name") + ":</td><td><input type=\"text\" id=\"" + f[5] + "\" name=\"" + f[5] + "\" value=\"" + v[5] + "\"/></td></tr><tr><td>" + Tr.Do("Password") + ":</td><td><input type=\"password\" id=\"" + f[6] + "\" name=\"" + f[6] + "\" value=\"" + v[6] + "\"/></td><td><label><input type=\"checkbox\" class=\"togglePasswordMode\"/>" + Tr.Do("Show") + "</label></td></tr></table></td></tr>\r\n</table></div></div>\r\n");
+            __w.Write("<tr class=\"basicAuthenticationIncomingRow\"><td colspan=\"2\"><label><input type=\"checkbox\" id=\"" + f[4] + "\" name=\"" + f[4] + "\" value=\"1\"" + Checked(!edit || v[4] == "1") + "/>" + Tr.Do("Authentication") + "</label>\r\n<table id=\"tblauth" + (edit ? "3" : "") + "\"><tr><td>" + Tr.Do("User name") + ":</td><td><input type=\"text\" id=\"" + f[5] + "\" name=\"" + f[5] + "\" value=\"" + v[5] + "\"/></td></tr><tr><td>" + Tr.Do("Password") + ":</td><td><input type=\"password\" id=\"" + f[6] + "\" name=\"" + f[6] + "\" value=\"" + v[6] + "\"/></td><td><label><input type=\"checkbox\" class=\"togglePasswordMode" + (edit ? "3" : "") + "\"/>" + Tr.Do("Show") + "</label></td></tr></table></td></tr>\r\n</table></div></div>\r\n");
 
             __w.Write("<div id=\"emailacctab3div\" class=\"emailacctabdiv\" style=\"position: absolute; left: -9999px;\">\r\n<label><input type=\"checkbox\" id=\"nooutgoingmail\" name=\"nooutgoingmail\" value=\"1\"" + Checked(Value("nooutgoing") == "1") + "/>" + Tr.Do("No outgoing mail") + "</label> <span id=\"nooutgoingmailmsg\" style=\"display: none;\">" + Tr.Do("No mail is sent from this mailbox.") + "</span>\r\n");
             __w.Write("<div id=\"outgoingmaildata\"><a href=\"#\" id=\"standardconfigparent2\">" + Tr.Do("Standard configurations") + "</a><div id=\"standardconfig2\"><ul><li data-id=\"1\">Gmail</li><li data-id=\"3\">Yahoo</li><li data-id=\"6\">Yahoo Plus</li><li data-id=\"4\">Microsoft Graph (Office 365)</li><li data-id=\"5\">Exchange</li></ul></div>\r\n<table>\r\n<tr><td>" + Tr.Do("Protocol") + ":</td><td>");
@@ -124,7 +126,7 @@ namespace ASP
             Select(__w, f[16], edit ? v[16] : "1", "1", "Global", "2", "US Government", "3", "China");
             __w.Write(" <span id=\"graphTooltipOutgoing\" class=\"graphTooltip\" title=\"" + Tr.Do("The Azure application's client secret", Tr.TranslationEncoding.HTML) + "\">?</span></td></tr>\r\n");
             __w.Write("<tr class=\"msGraphOutgoingRow\"" + (protocol2 == "3" ? "" : " style=\"display: none;\"") + "><td>" + Tr.Do("Client secret") + ":</td><td><input type=\"password\" id=\"" + f[17] + "\" name=\"" + f[17] + "\" value=\"" + v[17] + "\"/> <label><input type=\"checkbox\" id=\"togglepassword2\" class=\"togglePasswordModeMsGraph\"/>" + Tr.Do("Show") + "</label></td></tr>\r\n");
-            __w.Write("<tr class=\"basicAuthenticationOutgoingRow\"><td colspan=\"2\"><label><input type=\"checkbox\" id=\"" + f[13] + "\" name=\"" + f[13] + "\" value=\"1\"" + Checked(!edit || v[13] == "1") + "/>" + Tr.Do("Authentication") + "</label>\r\n<table id=\"tblauth" + (edit ? "4" : "2") + "\"><tr><td>" + Tr.Do("User name") + ":</td><td><input type=\"text\" id=\"" + f[14] + "\" name=\"" + f[14] + "\" value=\"" + v[14] + "\"/></td></tr><tr><td>" + Tr.Do("Password") + ":</td><td><input type=\"password\" id=\"" + f[15] + "\" name=\"" + f[15] + "\" value=\"" + v[15] + "\"/></td><td><label><input type=\"checkbox\" class=\"togglePasswordMode2\"/>" + Tr.Do("Show") + "</label></td></tr></table></td></tr>\r\n</table></div></div>\r\n");
+            __w.Write("<tr class=\"basicAuthenticationOutgoingRow\"><td colspan=\"2\"><label><input type=\"checkbox\" id=\"" + f[13] + "\" name=\"" + f[13] + "\" value=\"1\"" + Checked(!edit || v[13] == "1") + "/>" + Tr.Do("Authentication") + "</label>\r\n<table id=\"tblauth" + (edit ? "4" : "2") + "\"><tr><td>" + Tr.Do("User name") + ":</td><td><input type=\"text\" id=\"" + f[14] + "\" name=\"" + f[14] + "\" value=\"" + v[14] + "\"/></td></tr><tr><td>" + Tr.Do("Password") + ":</td><td><input type=\"password\" id=\"" + f[15] + "\" name=\"" + f[15] + "\" value=\"" + v[15] + "\"/></td><td><label><input type=\"checkbox\" class=\"togglePasswordMode" + (edit ? "4" : "2") + "\"/>" + Tr.Do("Show") + "</label></td></tr></table></td></tr>\r\n</table></div></div>\r\n");
         }
 
         /// <summary>The add (addtemplatefrm) and change (frmchangetemplatetext) template forms; the state, type and priority tables are filled by the forms' scripts.</summary>
@@ -134,9 +136,9 @@ namespace ASP
             Select(__w, "autoreplyoptions", record == null ? "1" : Value("replytype"), "1", "Ticket created", "2", "Note added by agent", "3", "Note added by user", "4", "Ticket assigned", "5", "Ticket closed", "6", "Automatic reply");
             __w.Write(" <span id=\"autoreplyinfo\" style=\"display: none;\">" + Tr.Do("Sent in reply to every incoming mail.") + "</span></td></tr>\r\n</table>\r\n");
             __w.Write("<input type=\"hidden\" id=\"shownstates\" name=\"shownstates\" value=\"" + Value("states") + "\"/><input type=\"hidden\" id=\"showntypes\" name=\"showntypes\" value=\"" + Value("types") + "\"/><input type=\"hidden\" id=\"shownpriorities\" name=\"shownpriorities\" value=\"" + Value("priorities") + "\"/>\r\n");
-            __w.Write("<p id=\"templateoptionserr\" style=\"display: none;\">" + Tr.Do("Every ticket state has a template of this kind.") + "</p>\r\n<div id=\"templateoptions\">\r\n<div class=\"templateoptionslists\"><p>" + Tr.Do("States") + ": <a href=\"#\" id=\"selectallstates\" rel=\"1\">" + Tr.Do("Select all available states") + "</a></p><table id=\"tstates\"></table></div>\r\n");
-            __w.Write("<div class=\"templateoptionstypes\"><p>" + Tr.Do("Types") + ": <a href=\"#\" id=\"selectalltypes\" rel=\"1\">" + Tr.Do("Select all available types") + "</a></p><table id=\"ttypes\"></table><p id=\"templateoptionstypeserr\" style=\"display: none;\">" + Tr.Do("Every type of these states has a template of this kind.") + "</p>\r\n");
-            __w.Write("<p>" + Tr.Do("Priorities") + ": <a href=\"#\" id=\"selectallpriorities\" rel=\"1\">" + Tr.Do("Select all available priorities") + "</a></p><table id=\"tpriorities\"></table></div>\r\n</div>\r\n");
+            __w.Write("<p id=\"templateoptionserr\" style=\"display: none;\">" + Tr.Do("Every ticket state has a template of this kind.") + "</p>\r\n<div id=\"templateoptions\">\r\n<p>" + Tr.Do("States") + ": <a href=\"#\" id=\"selectallstates\" rel=\"1\">" + Tr.Do("Select all available states") + "</a></p><table id=\"tstates\"></table>\r\n");
+            __w.Write("<div class=\"templateoptionstypes\"><p>" + Tr.Do("Types") + ": <a href=\"#\" id=\"selectalltypes\" rel=\"1\">" + Tr.Do("Select all available types") + "</a></p><table id=\"ttypes\"></table></div><p id=\"templateoptionstypeserr\" style=\"display: none;\">" + Tr.Do("Every type of these states has a template of this kind.") + "</p>\r\n");
+            __w.Write("<div class=\"templateoptionslists\"><p>" + Tr.Do("Priorities") + ": <a href=\"#\" id=\"selectallpriorities\" rel=\"1\">" + Tr.Do("Select all available priorities") + "</a></p><table id=\"tpriorities\"></table></div>\r\n</div>\r\n");
             __RenderTemplateText(__w, parameterContainer);
         }
 
@@ -148,7 +150,7 @@ namespace ASP
             __w.Write("<textarea id=\"templatetext\" name=\"templatetext\" rows=\"10\" cols=\"80\">" + Value("text") + "</textarea>\r\n");
         }
 
-        /// <summary>The add (frmAddRule) and edit (editrulefrm) mail rule forms: conditions, then actions, numbered from 1.</summary>
+        /// <summary>The add (frmAddRule) and edit (editrulefrm) mail rule forms: conditions, then actions, numbered from 1; the edit form's hidden first row (#actiontr, numbered 0) is the template its script clones.</summary>
         private void __RenderRule(HtmlTextWriter __w, Control parameterContainer)
         {
             var conditions = record == null ? new List<DataRow>() : lists["conditions"].Rows.Cast<DataRow>().ToList();
@@ -158,19 +160,19 @@ namespace ASP
             {
                 var condition = i <= conditions.Count ? conditions[i - 1] : null;
                 __w.Write(i == 1 ? "<tr id=\"conditiontr\"><td>" : "<tr><td>");
-                Select(__w, "conditiontype" + i, condition == null ? "1" : condition["conditiontype"].ToString(), "1", "Subject", "2", "Body", "3", "Sender");
+                Select(__w, "conditiontype" + i, "conditiontype", condition == null ? "1" : condition["conditiontype"].ToString(), new[] { "1", "Subject", "2", "Body", "3", "Sender" });
                 __w.Write("</td><td>");
-                Select(__w, "conditioncondition" + i, condition == null ? "1" : condition["conditioncondition"].ToString(), "1", "matches", "2", "does not match");
+                Select(__w, "conditioncondition" + i, "conditioncondition", condition == null ? "1" : condition["conditioncondition"].ToString(), new[] { "1", "matches", "2", "does not match" });
                 __w.Write("</td><td><input type=\"text\" class=\"conditiontext\" id=\"conditiontext" + i + "\" name=\"conditiontext" + i + "\" value=\"" + (condition == null ? "" : Enc(condition["conditiontext"])) + "\"/></td><td class=\"errorTd\"><span class=\"regexerror\" style=\"display: none;\">" + Tr.Do("Invalid regular expression") + "</span></td><td><a href=\"#\" class=\"removeCondition\"" + (i == 1 ? " style=\"display: none;\"" : "") + ">" + Tr.Do("Remove") + "</a></td></tr>\r\n");
             }
             __w.Write("</tbody></table><a href=\"#\" id=\"addCondition\">" + Tr.Do("Add condition") + "</a></fieldset>\r\n<fieldset><legend>" + Tr.Do("Actions") + "</legend>\r\n<input type=\"hidden\" id=\"nrofactions\" name=\"nrofactions\" value=\"" + Math.Max(1, actions.Count) + "\"/>\r\n<table id=\"actionstable\"><tbody>\r\n");
-            for (var i = 1; i <= Math.Max(1, actions.Count); i++)
+            for (var i = record == null ? 1 : 0; i <= Math.Max(1, actions.Count); i++)
             {
-                var action = i <= actions.Count ? actions[i - 1] : null;
+                var action = i > 0 && i <= actions.Count ? actions[i - 1] : null;
                 var settings = action == null ? new Dictionary<string, string>() : new JavaScriptSerializer().Deserialize<Dictionary<string, string>>(action["settings"].ToString());
                 Func<string, string> setting = name => settings.ContainsKey(name) ? Enc(settings[name]) : "";
                 var type = action == null ? "1" : action["actiontype"].ToString();
-                __w.Write((i == 1 ? "<tr id=\"actiontr\">" : "<tr>") + "<td class=\"actiontd\"><select class=\"actiontype\" id=\"actiontype" + i + "\" name=\"actiontype" + i + "\">");
+                __w.Write((i == 0 ? "<tr id=\"actiontr\" style=\"display: none;\">" : i == 1 && record == null ? "<tr id=\"actiontr\">" : "<tr>") + "<td class=\"actiontd\"><select class=\"actiontype\" id=\"actiontype" + (i == 0 ? "dummy" : i.ToString()) + "\" name=\"actiontype" + i + "\">");
                 var types = new[] { "1", "Set state", "2", "Set type", "3", "Set priority", "4", "Assign team", "5", "Assign agent", "6", "Create task", "7", "Follow up", "8", "Delete mail", "9", "Add subscriber" };
                 for (var t = 0; t < types.Length; t += 2)
                     __w.Write("<option value=\"" + types[t] + "\"" + (types[t] == type ? " selected=\"selected\"" : "") + ">" + Tr.Do(types[t + 1]) + "</option>");
@@ -207,7 +209,7 @@ namespace ASP
         private void __RenderAutomaticClose(HtmlTextWriter __w, Control parameterContainer)
         {
             __w.Write("\r\n<input type=\"hidden\" id=\"shownstates\" name=\"shownstates\" value=\"" + Value("states") + "\"/><input type=\"hidden\" id=\"showntypes\" name=\"showntypes\" value=\"" + Value("types") + "\"/>\r\n");
-            __w.Write("<p>" + Tr.Do("States") + ": <a href=\"#\" id=\"selectallstates\" rel=\"1\">" + Tr.Do("Select all available states") + "</a></p><table id=\"tstates\"></table>\r\n<div class=\"autoclosetypes\" style=\"display: none;\"><p>" + Tr.Do("Types") + ": <a href=\"#\" id=\"selectalltypes\" rel=\"1\">" + Tr.Do("Select all available types") + "</a></p><table id=\"ttypes\"></table></div>\r\n");
+            __w.Write("<p>" + Tr.Do("States") + ": <a href=\"#\" id=\"selectallstates\" rel=\"1\">" + Tr.Do("Select all available states") + "</a></p><table id=\"tstates\"></table>\r\n<div class=\"autoclosetypes\"" + (record == null ? " style=\"display: none;\"" : "") + "><p>" + Tr.Do("Types") + ": <a href=\"#\" id=\"selectalltypes\" rel=\"1\">" + Tr.Do("Select all available types") + "</a></p><table id=\"ttypes\"></table></div>\r\n");
             if (record != null) return;
             __w.Write("<p>" + Tr.Do("Close tickets after") + " <input type=\"text\" id=\"days\" name=\"days\" class=\"number required\" size=\"3\" value=\"7\"/> " + Tr.Do("days without a reply") + "</p>\r\n");
             __w.Write("<p>" + Tr.Do("Ticket types of the closed tickets") + ":</p><input type=\"hidden\" id=\"selectedactypes\" name=\"selectedactypes\" value=\"\"/><table id=\"actickettypes\">");

@@ -180,7 +180,7 @@ public partial class configuration_HelpdeskEmail_HelpdeskEmailActions : LS.Actio
                 break;
             case "addtemplate":
             case "changetemplatetext":
-                var template = new[] { P("@name", Form("name")), P("@subject", Form("subject")), P("@text", Form("templatetext")), P("@art", int.Parse(Form("art"))), P("@id", id) };
+                var template = new[] { P("@name", Form("name")), P("@subject", Form("subject")), P("@text", Form("templatetext")), P("@art", int.Parse(Form("autoreplyoptions"))), P("@id", id) };
                 if (action == "addtemplate")
                     id = Insert("INSERT INTO htblemailtemplates (name, subject, text, replytype) VALUES (@name, @subject, @text, @art)", template);
                 else
@@ -227,7 +227,7 @@ public partial class configuration_HelpdeskEmail_HelpdeskEmailActions : LS.Actio
     protected static readonly string[] ActionSettings = { "tasktypeselect", "taskdelay", "taskrequired", "tasktitle", "taskdescription", "allday", "showtoteam", "followupdays", "followuptype", "agents", "teams" };
 
     private static int Insert(string sql, params DbParameter[] parameters) =>
-        Convert.ToInt32(DB.ExecuteScalar(sql + "; SELECT last_insert_rowid()", parameters));
+        Convert.ToInt32(DB.ExecuteScalar(sql + "; SELECT SCOPE_IDENTITY()", parameters));
 
     /// <summary>Replaces the ids linked to a row with those of a comma list.</summary>
     private static void SaveList(string table, string key, int id, string column, string csv)
