@@ -293,7 +293,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "(\"#DialogLoader form input[type=\'text\']:visible\").first();\r\n        try{\r\n\t\t\tSetCaret" +
                 "AtEnd(first[0]);\r\n        }catch(e){}\r\n\r\n    });\r\n}\r\n\r\nfunction SetDialogPosition(){  \r\n  " +
                 "  $(\"#DialogLoader\").dialog(\"widget\").position({\r\n        my: \'center\',\r\n        at: " +
-                "\'center\',\r\n        of: $(window)\r\n    });\r\n}\r\n\r\nfunction submitAction(src, title, fons" +
+                "\'center\',\r\n        of: $(window)\r\n    });\r\n}\r\n\r\nfunction submitAction(src, title, fonS" +
                 "uccess, extraParam1, extraParam2, confirmMessage, functions){\r\n\tvar form = $(\"#Dialo" +
                 "gLoader\").find(\"form\");\r\n\tvar serial = form.serialize();\r\n\tif (form.length == 0) " +
                 "form = $(\"#dialogpart form\"); //if dialog !contain form => form is in dialogpart\r\n\r" +

@@ -1,6 +1,7 @@
 // Stand-in for IIS: serves the web console from Web/ through ASP.NET's ApplicationHost and an
 // HttpListener on 127.0.0.1. Windows sign-in is not rebuilt: the user name of an HTTP Basic
-// Authorization header (no password is checked) reaches ASP.NET as LOGON_USER / AUTH_USER.
+// Authorization header (no password is checked) reaches ASP.NET as LOGON_USER / AUTH_USER; a request
+// without that header gets 401 with WWW-Authenticate: Basic, as IIS challenges a browser.
 // Usage: mono WebHost.exe [port] [site root]
 using System;
 using System.Configuration;
@@ -44,6 +45,13 @@ namespace WebHost
                 while (_listener.IsListening)
                 {
                     var context = _listener.GetContext();
+                    if (context.Request.Headers["Authorization"] == null)
+                    {
+                        context.Response.StatusCode = 401;
+                        context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"Program\"");
+                        context.Response.Close();
+                        continue;
+                    }
                     ThreadPool.QueueUserWorkItem(_ => HttpRuntime.ProcessRequest(new ListenerWorkerRequest(context)));
                 }
             }) { IsBackground = true }.Start();

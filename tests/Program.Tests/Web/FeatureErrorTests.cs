@@ -11,7 +11,7 @@ namespace Program.Tests.Web
         [Fact]
         public void NamedFeatureShowsItsMessageInTheAssetPageLayout()
         {
-            var text = Site.Text(_site.Get("Asset/AssetPageFeatureError.aspx?feature=5"));
+            var text = Site.Text(_site.Get("Asset/AssetPageFeatureError.aspx?feature=5", "anyone"));
             Assert.Contains("class=\"assetpagefeatureerror\"", text);
             Assert.Contains("Laps is not enabled", text);
             Assert.DoesNotContain("<html", text);
@@ -20,7 +20,7 @@ namespace Program.Tests.Web
         [Fact]
         public void NoFeatureWritesNothing()
         {
-            var response = _site.Get("Asset/AssetPageFeatureError.aspx");
+            var response = _site.Get("Asset/AssetPageFeatureError.aspx", "anyone");
             Assert.Equal(200, (int)response.StatusCode);
             Assert.Equal("", Site.Text(response).Trim());
         }

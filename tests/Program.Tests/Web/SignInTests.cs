@@ -20,14 +20,22 @@ namespace Program.Tests.Web
             Assert.Equal(200, (int)_site.Get(Page, "viewer").StatusCode);
         }
 
-        [Theory, InlineData("nobody"), InlineData(null)]
-        public void UnknownOrMissingUserIsSentToNoAccessWhichNamesThePermission(string user)
+        [Fact]
+        public void MissingUserIsAskedToSignIn()
         {
-            var response = _site.Get(Page, user);
+            var response = _site.Get(Page);
+            Assert.Equal(401, (int)response.StatusCode);
+            Assert.Equal("Basic", Assert.Single(response.Headers.WwwAuthenticate).Scheme);
+        }
+
+        [Fact]
+        public void UnknownUserIsSentToNoAccessWhichNamesThePermission()
+        {
+            var response = _site.Get(Page, "nobody");
             Assert.Equal(302, (int)response.StatusCode);
             var location = response.Headers.Location.ToString();
             Assert.Contains("noaccess.aspx?failed=1&permissions=", location);
-            Assert.Contains("View Assets", Site.Text(_site.Get(location.TrimStart('/'), user)));
+            Assert.Contains("View Assets", Site.Text(_site.Get(location.TrimStart('/'), "nobody")));
         }
     }
 }

@@ -1,0 +1,28 @@
+// Functions the console's pages call that no first-commit file holds, each in its plainest working form.
+// Loaded by main.master after js/ralvorix.js.aspx, and by the widget host page.
+
+// Colours of a chart's lines, bars and slices, in turn (the chart widget, 031).
+var graphLineColors = ["#1f77b4", "#ff7f0e", "#2ca02c", "#d62728", "#9467bd", "#8c564b", "#e377c2", "#7f7f7f",
+    "#bcbd22", "#17becf", "#aec7e8", "#ffbb78", "#98df8a", "#ff9896", "#c5b0d5", "#c49c94"];
+
+// Chart.js plugin: writes the chart's legend as a table into the element options.containerID names.
+var htmlLegendPlugin = {
+    id: "htmlLegend",
+    afterUpdate: function (chart, args, options) {
+        var container = document.getElementById(options.containerID);
+        if (!container) return;
+        var table = document.createElement("table");
+        chart.options.plugins.legend.labels.generateLabels(chart).forEach(function (item) {
+            var cell = table.insertRow().insertCell();
+            var box = document.createElement("span");
+            box.style.background = item.fillStyle;
+            cell.appendChild(box);
+            cell.appendChild(document.createTextNode(item.text));
+        });
+        container.replaceChildren(table);
+    }
+};
+
+// Validation rules the server options form names by class (021): the proxy port and timeout ranges.
+if (window.jQuery && jQuery.validator)
+    jQuery.validator.addClassRules({ max65535: { max: 65535 }, max1000: { max: 1000 }, min100: { min: 100 } });
