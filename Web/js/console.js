@@ -24,5 +24,23 @@ var htmlLegendPlugin = {
 };
 
 // Validation rules the server options form names by class (021): the proxy port and timeout ranges.
-if (window.jQuery && jQuery.validator)
+if (jQuery.validator)
     jQuery.validator.addClassRules({ max65535: { max: 65535 }, max1000: { max: 1000 }, min100: { min: 100 } });
+
+// The help desk assign form (041, assignticket and assigntickets): clicking an agent, a subscription or a tab chooses it.
+$(document).on("click", "#selectagent li, #selectagent2 li", function () {
+    $("#selectagent li, #selectagent2 li").css("background-color", "");
+    $(this).css("background-color", "#3399FF");
+    $("#agentid").val($(this).attr("data-aid"));
+});
+$(document).on("click", ".subscriptionitempop, .subscriptionitempop2", function () {
+    var own = $(this).hasClass("subscriptionitempop");
+    $(own ? ".subscriptionitempop" : ".subscriptionitempop2").css({ color: "", backgroundColor: "" });
+    $(this).css({ color: "#fff", backgroundColor: "#3399FF" });
+    $(own ? "#subscr" : "#subscr2").val($(this).attr("data-type"));
+});
+$(document).on("click", "#teamagents, #allagents", function (e) {
+    e.preventDefault();
+    $("#agentslist1").toggle(this.id == "teamagents");
+    $("#agentslist2").toggle(this.id == "allagents");
+});
