@@ -44,3 +44,16 @@ $(document).on("click", "#teamagents, #allagents", function (e) {
     $("#agentslist1").toggle(this.id == "teamagents");
     $("#agentslist2").toggle(this.id == "allagents");
 });
+
+// Makes the element with the given id a drop zone (the editors of createCLeditor): each dropped file is read as a
+// data URL and handed to onFile(event, file), with the FileReader as this (this.result holds the data URL).
+function DragUpload(id, onFile) {
+    $("#" + id).on("dragover", function (e) { e.preventDefault(); }).on("drop", function (e) {
+        e.preventDefault();
+        $.each(e.originalEvent.dataTransfer.files, function (i, file) {
+            var reader = new FileReader();
+            reader.onload = function (event) { onFile.call(reader, event, file); };
+            reader.readAsDataURL(file);
+        });
+    });
+}
