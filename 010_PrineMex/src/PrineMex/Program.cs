@@ -43,10 +43,10 @@ namespace PrineMex
                 var configuration = BuildConfiguration();
                 Logger.LogSection(LogSection.Global, LogLevel.Info, "Scanning service starting; API listen port " + configuration["RalvorixApis:ListenPort"] + ".");
                 var scheduler = services.GetRequiredService<JobScheduler>();
-                scheduler.Start();
-                Console.WriteLine("Scanning service running, logging to " + Logger.LogFile + ". Ctrl+C stops it.");
                 var stop = new ManualResetEvent(false);
                 Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.Set(); };
+                scheduler.Start();
+                Console.WriteLine("Scanning service running, logging to " + Logger.LogFile + ". Ctrl+C stops it.");
                 stop.WaitOne();
                 scheduler.Stop();
                 Logger.LogSection(LogSection.Global, LogLevel.Info, "Scanning service stopped.");
@@ -91,6 +91,7 @@ namespace PrineMex
             AddJob<IpMasterJob>(services);
             AddJob<DeviceDiscoveryProcessingJob>(services);
             AddJob<ArpTableProcessingJob>(services);
+            AddJob<AsServerStatusJob>(services);
             services.AddSingleton<JobScheduler>();
 
             var provider = services.BuildServiceProvider();

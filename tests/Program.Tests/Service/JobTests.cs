@@ -88,11 +88,22 @@ namespace Program.Tests.Service
             {
                 var job = Get<AlignCloudInstallationDetailsJob>();
                 job.Execute(Run);
-                Assert.True(cloud.Installations.ContainsKey(Environment.MachineName));
+                Assert.Contains("version=1.0.0.0", cloud.Installations[Environment.MachineName]);
                 Assert.Empty(cloud.Fqdns);
                 job.Execute(Run);
                 Assert.False(string.IsNullOrEmpty(cloud.Fqdns[Environment.MachineName]));
             }
+        }
+
+        [Fact]
+        public void AsServerStatusJob_AddsThisServersRow_AndKeepsItCurrent()
+        {
+            var job = Get<AsServerStatusJob>();
+            job.Execute(Run);
+            Assert.NotNull(Get<IScanConfig>().TsysAsServersCache.ThisServer);
+            Sql("UPDATE tsysASServers SET LastSeen = NULL, DiskSize = NULL, DiskFree = NULL, Version = NULL");
+            job.Execute(Run);
+            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tsysASServers WHERE Servername = @p0 AND Version = '1.0.0.0' AND LastSeen IS NOT NULL AND DiskSize > DiskFree AND DiskFree > 0", Environment.MachineName));
         }
 
         [Fact]

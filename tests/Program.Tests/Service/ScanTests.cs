@@ -114,8 +114,10 @@ namespace Program.Tests.Service
                     Assert.Equal(Sql("SELECT Mac FROM tblAssets"), Sql("SELECT Mac FROM tblAssetMacAddress ORDER BY rowid LIMIT 1"));
                     Assert.NotNull(Sql("SELECT LastScanned FROM tsysIPScanRanges"));
 
-                    // Not due again: nothing changes. Queued for a rescan: scanned again, with the user's model kept.
+                    // Not due again: nothing changes. Queued for a rescan: scanned again, with the user's model kept and the MAC
+                    // another kind of scan (ARP) found.
                     Sql("UPDATE tblAssetCustom SET Contact = 'someone', Model = 'Kept', Modellock = 1");
+                    Sql("INSERT INTO tblAssetMacAddress (AssetID, Mac, FoundByLastScanTypeBitmask) SELECT AssetID, '0A:00:00:00:00:09', 4 FROM tblAssets");
                     Get<IpMasterJob>().Execute(Run);
                     Assert.Equal("someone", Custom("Contact"));
                     Sql("INSERT INTO tsysScanQueue (AssetID) SELECT AssetID FROM tblAssets");
@@ -131,13 +133,30 @@ namespace Program.Tests.Service
             Assert.Equal("Kept", Custom("Model"));
             Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tblAssetChangeLog WHERE Field = 'Contact' AND OldValue = 'someone' AND NewValue = 'admin@example'"));
             Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tblAssetChangeLog WHERE Field = 'Model' AND OldValue = 'Kept'"));
+            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tblAssetMacAddress WHERE Mac = '0A:00:00:00:00:09'"));
+        }
+
+        [Fact]
+        public void IpMasterJob_SavesADeviceAnsweringOnlyOnTcp_AsSeen()
+        {
+            Sql("INSERT INTO tsysIPScanRanges (StartIP, EndIP) VALUES ('127.0.0.1', '127.0.0.1')");
+            var web = WebServer();
+            try
+            {
+                Get<IpMasterJob>().Execute(Run);
+            }
+            finally
+            {
+                web.Stop();
+            }
+            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tblAssets WHERE LastSeen IS NOT NULL"));
         }
 
         [Fact]
         public void DeviceDiscoveryJob_MakesAssetsOfTheScannedArpTable_OnlyWhenTheToggleIsOn()
         {
             Sql("INSERT INTO tblAssets (AssetName, Mac, IPAddress) VALUES ('known', '62:62:62:62:62:62', '10.0.0.99')");
-            Sql("INSERT INTO tsysMacVendors (Oui, Vendor) VALUES ('61:61:62', 'Vendor A')");
+            Sql("INSERT INTO tsysMacVendors (Oui, Vendor) VALUES ('61:61:62', 'Vendor A'), ('62:62:62', 'Vendor B')");
             var job = Get<DeviceDiscoveryProcessingJob>();
             using (Agent())
             {
@@ -154,6 +173,7 @@ namespace Program.Tests.Service
             Assert.Equal("10.0.0.5", Sql("SELECT IPAddress FROM tblAssets WHERE Mac = '61:61:62:62:63:63'"));
             Assert.Equal("Vendor A", Sql("SELECT c.Manufacturer FROM tblAssetCustom c JOIN tblAssets a ON a.AssetID = c.AssetID WHERE a.Mac = '61:61:62:62:63:63'"));
             Assert.Equal("10.0.0.6", Sql("SELECT IPAddress FROM tblAssets WHERE AssetName = 'known'"));
+            Assert.Equal("Vendor B", Sql("SELECT c.Manufacturer FROM tblAssetCustom c JOIN tblAssets a ON a.AssetID = c.AssetID WHERE a.AssetName = 'known'"));
             Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tsysRecognitionQueue q JOIN tblAssets a ON a.AssetID = q.AssetID WHERE a.Mac = '61:61:62:62:63:63'"));
             Assert.Equal("61:61:62:62:63:63", Sql("SELECT AssetMacAddress FROM tblSNMPArp WHERE IpAddress = '10.0.0.5'"));
         }

@@ -91,7 +91,8 @@ namespace PrineMex.BL
         public void UpdateAssetCustomsBulk(List<AssetCustom> rows, IDbContext ctx)
         {
             foreach (var row in rows)
-                DB.Instance.ExecuteNonQuery(ctx.Connection, "UPDATE tblAssetCustom SET Manufacturer = @Manufacturer, Lastchanged = GETDATE() WHERE AssetID = @AssetID",
+                DB.Instance.ExecuteNonQuery(ctx.Connection, "INSERT INTO tblAssetCustom (AssetID, State) SELECT @AssetID, 1 WHERE NOT EXISTS (SELECT 1 FROM tblAssetCustom WHERE AssetID = @AssetID); " +
+                    "UPDATE tblAssetCustom SET Manufacturer = @Manufacturer, Lastchanged = GETDATE() WHERE AssetID = @AssetID",
                     DB.Instance.NewDBParameter("@Manufacturer", row.Manufacturer), DB.Instance.NewDBParameter("@AssetID", row.AssetID));
         }
 

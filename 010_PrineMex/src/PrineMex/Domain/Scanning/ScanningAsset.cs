@@ -85,6 +85,7 @@ namespace PrineMex.Domain.Scanning
         public ScanMethod ScanMethod { get; set; } = ScanMethod.PortScanning;
         /// <summary>Seconds since the device started, or 0 when unknown.</summary>
         public long Uptime { get; set; }
+        /// <summary>The device answered the scan (over SNMP or a TCP port, as a ping would), so it counts as seen.</summary>
         public bool SavePingedIP { get; set; }
         public bool DontPing { get; set; }
         public string Domain { get; set; } = string.Empty;
