@@ -35,8 +35,8 @@ namespace Cloud
         {
             using (new CloudServer(args.Length > 0 ? int.Parse(args[0]) : 9532))
             {
-                Console.WriteLine("Cloud stand-in listening; Enter stops it.");
-                Console.ReadLine();
+                Console.WriteLine("Cloud stand-in listening; Ctrl+C stops it.");
+                Thread.Sleep(Timeout.Infinite);
             }
         }
 

@@ -28,8 +28,8 @@ namespace EchoRelay
         {
             using (new EchoRelayServer(args.Length > 0 ? int.Parse(args[0]) : 9531))
             {
-                Console.WriteLine("Echo relay stand-in listening; Enter stops it.");
-                Console.ReadLine();
+                Console.WriteLine("Echo relay stand-in listening; Ctrl+C stops it.");
+                Thread.Sleep(Timeout.Infinite);
             }
         }
 

@@ -44,8 +44,8 @@ namespace HpWarranty
             }
             using (new HpWarrantyServer(int.Parse(args[0]), args[1], args[2], args[3], args.Length > 4 ? int.Parse(args[4]) : int.MaxValue))
             {
-                Console.WriteLine("HP warranty API stand-in listening; Enter stops it.");
-                Console.ReadLine();
+                Console.WriteLine("HP warranty API stand-in listening; Ctrl+C stops it.");
+                Thread.Sleep(Timeout.Infinite);
             }
         }
 
