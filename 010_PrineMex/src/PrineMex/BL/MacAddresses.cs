@@ -11,7 +11,7 @@ namespace PrineMex.BL
     {
         /// <summary>The MAC address a device's IP address was last seen with in an ARP table (tblSNMPArp), or null.</summary>
         public static string GetPrimaryMacAddress(IDbContext ctx, int assetId, string ipAddress) =>
-            DB.Instance.ExecuteScalar(ctx.Connection, "SELECT AssetMacAddress FROM tblSNMPArp WHERE AssetIPAddress = @IpAddress ORDER BY LastChanged DESC LIMIT 1",
+            DB.Instance.ExecuteScalar(ctx.Connection, "SELECT TOP 1 AssetMacAddress FROM tblSNMPArp WHERE AssetIPAddress = @IpAddress ORDER BY LastChanged DESC",
                 DB.Instance.NewDBParameter("@IpAddress", ipAddress)) as string;
     }
 

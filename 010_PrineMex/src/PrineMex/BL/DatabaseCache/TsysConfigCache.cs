@@ -15,7 +15,7 @@ namespace PrineMex.BL.DatabaseCache
                 using (var connection = DB.Instance.NewDbConnection())
                 {
                     DB.Instance.OpenConn(connection);
-                    using (var table = DB.Instance.ExecuteDataset(connection, "SELECT MigrateToNetworkDiscovery FROM tsysConfig LIMIT 1"))
+                    using (var table = DB.Instance.ExecuteDataset(connection, "SELECT TOP 1 MigrateToNetworkDiscovery FROM tsysConfig"))
                     {
                         var value = table.Rows.Count == 0 ? DBNull.Value : table.Rows[0]["MigrateToNetworkDiscovery"];
                         return new TsysConfigCachedRow
