@@ -74,7 +74,7 @@ public partial class configuration_HelpdeskEmail_HelpdeskEmailActions : LS.Actio
                     states.Concat(new[] { DB.NewDBParameter("@orig", orig) }).ToArray());
                 break;
             case "getdata":
-                var items = DB.ExecuteDataset(ActionItems[int.Parse(Request["type"])]).Rows.Cast<DataRow>()
+                var items = (int.TryParse(Request["type"], out var type) && ActionItems.TryGetValue(type, out var query) ? DB.ExecuteDataset(query).Rows.Cast<DataRow>() : Enumerable.Empty<DataRow>())
                     .Select(row => new { id = row[0].ToString(), name = System.Web.HttpUtility.HtmlEncode(row[1]), active = Convert.ToInt32(row[2]) == 1 });
                 Reply(new { Error = false, ReturnValues = new { Items = items } });
                 break;
@@ -120,7 +120,7 @@ public partial class configuration_HelpdeskEmail_HelpdeskEmailActions : LS.Actio
     private const string FreeForAutomaticClose = "NOT EXISTS (SELECT 1 FROM htblautomaticclosestates cs JOIN htblautomaticclosetypes ct ON ct.autocloseid = cs.autocloseid " +
         "WHERE cs.autocloseid <> @orig AND cs.ticketstateid = s.ticketstateid AND ct.tickettypeid = t.tickettypeid)";
 
-    /// <summary>The choices of a mail rule action by action type: id, name and whether it is active.</summary>
+    /// <summary>The choices of a mail rule action by action type: id, name and whether it is active; other types (6 task, 7 follow-up, 8 delete) have none.</summary>
     private static readonly Dictionary<int, string> ActionItems = new Dictionary<int, string>
     {
         { 1, "SELECT ticketstateid, statename, 1 FROM htblticketstates ORDER BY statename" },

@@ -141,6 +141,10 @@ namespace Program.Tests.Web
             Assert.Equal("^\\[SPAM\\]", edit["conditiontext1"]);
             Assert.Equal("Check", edit["tasktitle1"]);
             Assert.Contains("<tr id=\"actiontr\" style=\"display: none;\"><td class=\"actiontd\"><select class=\"actiontype\" id=\"actiontypedummy\"", edit.Html);
+            // "Add action" re-clicks the radios checked in #frmAddRule; the saved task shows its block.
+            Assert.Matches("(?s)<fieldset id=\"frmAddRule\">.*type=\"radio\"[^>]*checked=", edit.Html);
+            Assert.Contains("<div class=\"dynBlock taskconstruction\"><table>", edit.Html);
+            Assert.Equal("{\"Error\":false,\"ReturnValues\":{\"Items\":[]}}", Get("getdata&type=8"));
             Assert.Contains("\"Error\":false", Post(edit.Set("conditiontext2", "x")));
             Assert.Equal("1", Sql("SELECT COUNT(*) FROM htblmailruleactions WHERE ruleid = @p0", id));
             Assert.Contains("\"tasktitle\":\"Check\"", Sql("SELECT settings FROM htblmailruleactions WHERE ruleid = @p0", id));
