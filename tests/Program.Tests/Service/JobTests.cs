@@ -121,7 +121,7 @@ namespace Program.Tests.Service
             tasks.ForEach(handler.AddTask);
             Assert.True(Task.WaitAll(tasks.ToArray(), 5000));
             Assert.Equal(2, most);
-            Assert.Equal(0, Get<IScanConfig>().DeploymentThreads);
+            Assert.True(SpinWait.SpinUntil(() => Get<IScanConfig>().DeploymentThreads == 0, 5000));
         }
 
         [Fact]
