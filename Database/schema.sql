@@ -141,7 +141,7 @@ CREATE TABLE tsysASServers (
   Servername TEXT NOT NULL PRIMARY KEY COLLATE NOCASE,
   Listenport INTEGER NOT NULL DEFAULT 9524,
   Version TEXT,
-  LastSeen DATETIME, DiskSize INTEGER, DiskFree INTEGER,
+  LastSeen DATETIME, DiskSize BIGINT, DiskFree BIGINT,
   IomtCleanup INTEGER NOT NULL DEFAULT 0,
   EnableAssetRecognition INTEGER,
   EnableWarrantyScanning INTEGER NOT NULL DEFAULT 0,

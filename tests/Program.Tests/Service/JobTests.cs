@@ -60,7 +60,7 @@ namespace Program.Tests.Service
         public void ListenPort_ComesFromThisServersRow_Else9524()
         {
             Assert.Equal("9524", PrineMex.Program.BuildConfiguration()["RalvorixApis:ListenPort"]);
-            Sql("INSERT INTO tsysASServers (Servername, Listenport) VALUES (@p0, 9600)", Environment.MachineName.ToUpperInvariant());
+            Sql("INSERT INTO tsysASServers (Servername, Listenport, DiskSize) VALUES (@p0, 9600, @p1)", Environment.MachineName.ToUpperInvariant(), 270553174016L);
             Assert.Equal("9600", PrineMex.Program.BuildConfiguration()["RalvorixApis:ListenPort"]);
         }
 
