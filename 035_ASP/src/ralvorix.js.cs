@@ -102,7 +102,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 ";\r\n            $(\"body\").append(load);\r\n            }else{\r\n            $(\"#loadingD" +
                 "ialog\").show();\r\n            }\r\n\r\n            $.post(object.href, function (data) {\r\n   " +
                 "             //hide loading screen\r\n                $(\"#loadingDialog\").hide();\r\n      " +
-                "  \r\n\r\n                var resp = $.parseJSON(data);\r\n                if (resp.Error) {" +
+                "  \r\n                $(\'#Div1.ui-widget-overlay\').remove();\r\n\r\n                var resp = $.parseJSON(data);\r\n                if (resp.Error) {" +
                 "\r\n                    CustomAlert(\"Error while adding assets to queue.<br/>\" + resp.Em" +
                 "sg,\"Error\",\"error\");\r\n                } else if(resp.AddedRows[0][0] == \'0\') {\r\n        " +
                 "            CustomAlert(\"No assets added to the queue.<br/>The report/list might be " +
@@ -407,7 +407,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "  $(\"#DialogLoader\").parent().find(\'button\').prop(\"disabled\", false); \r\n              " +
                 "      CustomAlert(data);\r\n                }\r\n\t\t\t});\r\n\t\t}\r\n\t\telse {\r\n\t\t\tif(!submi" +
                 "tted){\r\n\t\t\t\tsubmitted = true;\r\n\t\t\t\t$.post(src, ((extraParam1 === undefined && ext" +
-                "raParam2 === undefined) ? serial : serial + \"&\" + extraParam1 + \"=\" + JSON.stringify(extraParam2)) + \"&chksm=\" + $(\'#DialogLoader form #chksm" +
+                "raParam2 === undefined) ? serial : serial + \"&\" + extraParam1 + \"=\" + encodeURIComponent(JSON.stringify(extraParam2))) + \"&chksm=\" + $(\'#DialogLoader form #chksm" +
                 "\').val(), function (data) {\r\n\t\t\t\t\tvar ret = fonSuccess(data);\r\n\t\t\t\t\tif (ret != fals" +
                 "e) {\r\n\t\t\t\t\t\t$(\"#DialogLoader\").dialog(\'destroy\');\r\n\t\t\t\t\t\t$(\"#DialogLoader\").remove" +
                 "();\r\n                        \r\n\t\t\t\t\t} else {\r\n\t\t\t\t\t\t//remove loading screen and try " +
@@ -501,7 +501,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "        let encodeFields = {};\r\n                        $.each(fieldsToEncode, function" +
                 "() {\r\n                            encodeFields[$(this).attr(\'id\')] = $(this).val();\r\n    " +
                 "                        $(this).val(\'\');\r\n                        });\r\n\t\t\t            var" +
-                " dataarray = {};\r\n\t\t\t            dataarray[\'chksm\'] = $(\'#DialogLoader\' + window.nu" +
+                " dataarray = {};\r\n\t\t\t            dataarray[\'chksm\'] = $(\'#DialogLoaderAppend\' + window.nu" +
                 "mberOfAppendDialogs + \' form #chksm\').val();\r\n\t\t\t            $(\'#DialogLoaderAppend\'" +
                 " + window.numberOfAppendDialogs + \' form\').ajaxSubmit({\r\n\t\t\t\t            url: src,\r\n\t\t\t" +
                 "\t            type: \'POST\',\r\n\t\t\t\t            data: dataarray,\r\n                       " +
@@ -556,7 +556,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "\r\n        });\r\n        //disable ENTER SUBMIT and trigger \'Ok\' onclick\r\n        $(\'#Di" +
                 "alogLoaderAppend\' + window.numberOfAppendDialogs + \' input\').keypress(function (e) {\r\n" +
                 "            if ( $(\'#DialogLoaderAppend\'+ window.numberOfAppendDialogs).next().find(\"." +
-                "dialogOK\").attr(\'class\').indexOf(\'disabled\') < -1) {\r\n                if (e.which == 13" +
+                "dialogOK\").attr(\'class\').indexOf(\'disabled\') == -1) {\r\n                if (e.which == 13" +
                 ") {\r\n                    e.preventDefault();\r\n                    $(\'#DialogLoaderApp" +
                 "end\'+ window.numberOfAppendDialogs).next().find(\".dialogOK\").click();\r\n                }\r" +
                 "\n            }\r\n        });\r\n\r\n        $(\"#DialogLoaderAppend\" + window.numberOfAppend" +
@@ -758,12 +758,12 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "ar list = base.DOM.gE(\"as_ul\");\r\n     if (!list)\r\n         return false;\r\n\r\n     if (" +
                 "this.iHigh > 0) {\r\n         list.childNodes[this.iHigh - 1].className = \"\";\r\n         t" +
                 "his.iHigh = 0;\r\n     }\r\n };\r\n\r\n base.ajlist.prototype.setHighlightedValue = function " +
-                "() {\r\n     if (this.iHigh) {\r\n         this.sInp = this.fld.value = this.aSug[this.iHigh" +
+                "() {\r\n     if (this.iHigh > 0) {\r\n         this.sInp = this.fld.value = this.aSug[this.iHigh" +
                 " - 1].value;\r\n\r\n         // move cursor to end of input (safari)\r\n         this.fld." +
                 "focus();\r\n         if (this.fld.selectionStart)\r\n             this.fld.setSelectionRange" +
                 "(this.sInp.length, this.sInp.length);\r\n     }\r\n     // pass selected object to callba" +
                 "ck function, if exists\r\n     if (typeof (this.oP.callback) == \"function\") {\r\n         " +
-                "if ((this.iHigh - 1) != -1) {\r\n             this.oP.callback(this.aSug[this.iHigh - 1]" +
+                "if (this.iHigh > 0) {\r\n             this.oP.callback(this.aSug[this.iHigh - 1]" +
                 ");\r\n         }\r\n         else {\r\n             this.oP.callback(null);\r\n         }\r\n    " +
                 " }\r\n     if (this.iHigh)\r\n         this.clearSuggestions();\r\n };\r\n\r\n base.ajlist.proto" +
                 "type.killTimeout = function () {\r\n     clearTimeout(this.toID);\r\n };\r\n\r\n base.ajlist." +
@@ -1187,7 +1187,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "l = Math.floor(seconds / 60);\r\n    if (interval >= 1) {\r\n        return interval + \" m" +
                 "in\";\r\n    }\r\n    return Math.floor(seconds) + \" sec\";\r\n}\r\n\r\nfunction rgb2hex(rgb) {\r\n" +
                 "    if (rgb.search(\"rgb\") == -1 ) {\r\n        return rgb;\r\n    }\r\n    rgb = rgb.match(/" +
-                "^rgb\\((\\d+),\\s*(\\d+),\\s*(\\d+)\\)$/);\r\n    function hex(x) {\r\n        return (\"0\" + pars" +
+                "^rgba?\\((\\d+),\\s*(\\d+),\\s*(\\d+)(?:,\\s*[\\d.]+)?\\)$/);\r\n    function hex(x) {\r\n        return (\"0\" + pars" +
                 "eInt(x).toString(16)).slice(-2);\r\n    }\r\n    return \"#\" + hex(rgb[1]) + hex(rgb[2]) + h" +
                 "ex(rgb[3]);\r\n}\r\nfunction cleditorOptions(width, height, internal) {\r\n\r\n    return {\r\n  " +
                 "      width:        width, // width not including margins, borders or padding\r\n        h" +
