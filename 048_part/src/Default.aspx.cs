@@ -30,7 +30,7 @@ public partial class Configuration_Default : LS.NoViewStatePage
     {
         // Runs before any data is loaded, so a visitor without configuration access is redirected
         // before license, API key or service details are read into the page fields.
-        LS.User.Current().CheckRoleRedirect(Enums.Permission.AccessConfiguration);
+        LS.User.Current().CheckRoleRedirect(LS.Enums.Permission.AccessConfiguration);
 
         LS.CF.Default.Load(ref this.Dsservices, ref this.LicenseEdition, ref this.LicenseStatus, ref this.Serviceversion, ref this.Validuntil, ref this.Webversion, ref this.Updates, ref this.agentlicenses, ref this.standardlicense, ref this.standardused, ref this.apikeys, ref this.activeagents, ref this.agenttrial, ref this.agenttrialvalidto, ref this.trialleft, ref this.siteMode);
     }
