@@ -167,6 +167,7 @@ namespace ASP
         $('.ui-dialog-buttonset').prepend(fakeOKbtn);
         $('.ui-dialog-buttonset #dialogOK').hide();
 
+        $(document).off('click', '.ui-dialog-buttonset #fakeOKbtn');
         $(document).on('click', '.ui-dialog-buttonset #fakeOKbtn', function () {
             if (window.addemailChangeTriggered) {
                 $('.ui-dialog-buttonset #fakeOKbtn').hide();
@@ -606,7 +607,7 @@ namespace ASP
 
     $(""#addemailaccountfrm .togglePasswordMode"").change(function (event) {
         var id = ""password"";
-        var text = $(""#"" + id).val().replace(/\'/g, '&#39;');
+        var text = $(""#"" + id).val().replace(/\'/g, '&#39;').replace(/""/g, '&quot;');
         if ($(""#"" + id).prop(""type"") == ""password"") {
             if (text == ""*****"") text = """";
             $(""#"" + id).after('<input type=""text""  id=""password"" name=""password"" value=""' + text + '"" spellcheck=""false"" autocomplete=""off"" required/>');
@@ -621,7 +622,7 @@ namespace ASP
 
     $(""#addemailaccountfrm .togglePasswordMode2"").change(function (event) {
         var id = ""password2"";
-        var text = $(""#"" + id).val().replace(/\'/g, '&#39;');
+        var text = $(""#"" + id).val().replace(/\'/g, '&#39;').replace(/""/g, '&quot;');
         if ($(""#"" + id).prop(""type"") == ""password"") {
             if (text == ""*****"") text = """";
             $(""#"" + id).after('<input type=""text""  id=""password2"" name=""password2"" value=""' + text + '"" spellcheck=""false"" autocomplete=""off"" required/>');
@@ -636,7 +637,7 @@ namespace ASP
 
     $(""#addemailaccountfrm .togglePasswordModeMsGraph"").change(function (event) {
         var id = $(this).attr(""id"") == ""togglepassword"" ? ""clientSecretIncoming"" : ""clientSecretOutgoing"";
-        var text = $(""#"" + id).val().replace(/\'/g, '&#39;');
+        var text = $(""#"" + id).val().replace(/\'/g, '&#39;').replace(/""/g, '&quot;');
         if ($(""#"" + id).prop(""type"") == ""password"") {
             if (text == ""*****"") text = """";
             $(""#"" + id).after('<input type=""text""  id=""' + id + '"" name=""' + id + '"" value=""' + text + '"" spellcheck=""false"" autocomplete=""off"" required/>');
@@ -807,6 +808,7 @@ namespace ASP
         $('.ui-dialog-buttonset').prepend(fakeOKbtn);
         $('.ui-dialog-buttonset #dialogOK').hide();
 
+        $(document).off('click', '.ui-dialog-buttonset #fakeOKbtn');
         $(document).on('click', '.ui-dialog-buttonset #fakeOKbtn', function () {
             if (window.editemailChangeTriggered) {
                 $('.ui-dialog-buttonset #fakeOKbtn').hide();
@@ -1215,7 +1217,7 @@ namespace ASP
 
     $(""#Form2 .togglePasswordMode3"").change(function (event) {
         var id = ""password3"";
-        var text = $(""#"" + id).val().replace(/\'/g, '&#39;');
+        var text = $(""#"" + id).val().replace(/\'/g, '&#39;').replace(/""/g, '&quot;');
         if ($(""#"" + id).prop(""type"") == ""password"") {
             if (text == ""*****"") text = """";
             $(""#"" + id).after('<input type=""text""  id=""password3"" name=""password3"" value=""' + text + '"" spellcheck=""false"" autocomplete=""off"" required/>');
@@ -1230,7 +1232,7 @@ namespace ASP
 
     $(""#Form2 .togglePasswordMode4"").change(function (event) {
         var id = ""password4"";
-        var text = $(""#"" + id).val().replace(/\'/g, '&#39;');
+        var text = $(""#"" + id).val().replace(/\'/g, '&#39;').replace(/""/g, '&quot;');
         if ($(""#"" + id).prop(""type"") == ""password"") {
             if (text == ""*****"") text = """";
             $(""#"" + id).after('<input type=""text""  id=""password4"" name=""password4"" value=""' + text + '"" spellcheck=""false"" autocomplete=""off"" required/>');
@@ -1245,7 +1247,7 @@ namespace ASP
 
     $(""#Form2 .togglePasswordModeMsGraph"").change(function (event) {
         var id = $(this).attr(""id"") == ""togglepassword"" ? ""clientSecretIncoming"" : ""clientSecretOutgoing"";
-        var text = $(""#"" + id).val().replace(/\'/g, '&#39;');
+        var text = $(""#"" + id).val().replace(/\'/g, '&#39;').replace(/""/g, '&quot;');
         if ($(""#"" + id).prop(""type"") == ""password"") {
             if (text == ""*****"") text = """";
             $(""#"" + id).after('<input type=""text""  id=""' + id + '"" name=""' + id + '"" value=""' + text + '"" spellcheck=""false"" autocomplete=""off"" required/>');
