@@ -316,7 +316,7 @@ CREATE TABLE htblautomaticclose (
 CREATE TABLE htblautomaticclosestates (autocloseid INTEGER NOT NULL, ticketstateid INTEGER NOT NULL, PRIMARY KEY (autocloseid, ticketstateid));
 CREATE TABLE htblautomaticclosetypes (autocloseid INTEGER NOT NULL, tickettypeid INTEGER NOT NULL, PRIMARY KEY (autocloseid, tickettypeid));
 
--- The scanning service (010_PrineMex).
+-- The scanning service (PrineMex).
 -- Scan servers (tsysASServers; the service's API listen port comes from this server's row) and the
 -- global config row (tsysConfig; MigrateToNetworkDiscovery is set while the installation migrates to
 -- Network Discovery) stand in the server options section above.
