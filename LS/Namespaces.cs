@@ -3,7 +3,6 @@ namespace RalvorixWebControls { }
 namespace RalvorixHelpDesk.controls { }
 namespace RalvorixHelpDesk.database { }
 namespace App_Code { }
-namespace System.Web.HtmlControls { }
 namespace LS.DBObject { }
 namespace LS.HelperCode { }
 namespace LS.ServiceModels { }

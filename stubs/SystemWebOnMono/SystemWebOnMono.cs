@@ -1,6 +1,5 @@
 // Stand-in for the System.Web members of .NET Framework 4.5+ that Mono 6.8's System.Web lacks and
-// the generated page classes use: Control.ValidateRequestMode and HttpRuntime.WebObjectActivator,
-// and System.Web.UI.DynamicFileBuilder, named by two generated pages' ControlBuilder attributes.
+// the generated page classes use: Control.ValidateRequestMode and HttpRuntime.WebObjectActivator.
 // Compiled into the web console.
 using System;
 using System.Runtime.CompilerServices;
@@ -26,17 +25,4 @@ public static class SystemWebOnMono
             set { Modes.Remove(control); Modes.Add(control, value); }
         }
     }
-}
-
-namespace System.Web.UI
-{
-    /// <summary>Builder named by generated stylesheet pages; nothing beyond a plain control builder is needed.</summary>
-    public class DynamicFileBuilder : ControlBuilder
-    {
-    }
-}
-
-namespace System.Web.HtmlControls
-{
-    // Named by a using directive in four generated pages; the controls live in System.Web.UI.HtmlControls.
 }

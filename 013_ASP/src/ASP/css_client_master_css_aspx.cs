@@ -3,7 +3,6 @@ namespace ASP {
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
@@ -18,7 +17,7 @@ namespace ASP {
     // Page class that emits the header stylesheet as text/css. Auto events are off, so the only
     // per-request work is the render delegate registered in __BuildControlTree.
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    [System.Web.UI.ControlBuilderAttribute(typeof(System.Web.UI.DynamicFileBuilder))]
+    [System.Web.UI.ControlBuilderAttribute(typeof(System.Web.UI.FileLevelPageControlBuilder))]
     
     #line default
     

@@ -3,7 +3,6 @@ namespace ASP {
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
@@ -19,7 +18,7 @@ namespace ASP {
     // derived from LS.General.GetNavigationLeftWidth(), so the boxes stay in a fixed relation to
     // the configured menu width.
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    [System.Web.UI.ControlBuilderAttribute(typeof(System.Web.UI.DynamicFileBuilder))]
+    [System.Web.UI.ControlBuilderAttribute(typeof(System.Web.UI.FileLevelPageControlBuilder))]
     
     #line default
     
