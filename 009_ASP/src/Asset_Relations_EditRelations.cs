@@ -38,7 +38,7 @@ public partial class Asset_Relations_EditRelations : LS.NoViewStatePage
         // redirected before asset relations are read.
         LS.User.Current().CheckRoleRedirect(LS.Enums.Permission.ViewAssets);
 
-        LS.Controllers.AssetRelationController AssetRelationRepository = new LS.Controllers.AssetRelationController(new LS.DAL.AssetRelationRepository());
+        LS.Controllers.AssetRelationController assetRelationController = new LS.Controllers.AssetRelationController(new LS.DAL.AssetRelationRepository());
 
         int assetID;
 
@@ -46,13 +46,13 @@ public partial class Asset_Relations_EditRelations : LS.NoViewStatePage
         // lists empty rather than failing.
         if (int.TryParse(Request["AssetID"], out assetID))
         {
-            AssetRelationsParents = AssetRelationRepository.GetParentRelations(assetID);
-            AssetRelationsChildren = AssetRelationRepository.GetChildRelations(assetID);
-            UserRelations = AssetRelationRepository.GetAssetUserRelations(assetID, LS.Enums.RelationType.All, true, "");
+            AssetRelationsParents = assetRelationController.GetParentRelations(assetID);
+            AssetRelationsChildren = assetRelationController.GetChildRelations(assetID);
+            UserRelations = assetRelationController.GetAssetUserRelations(assetID, LS.Enums.RelationType.All, true, "");
         }
         // Loaded even without a valid AssetID, because the relation types do not depend on a
         // particular asset.
-        AssetRelationTypes = AssetRelationRepository.GetAssetRelationTypes(LS.Enums.RelationType.Asset);
+        AssetRelationTypes = assetRelationController.GetAssetRelationTypes(LS.Enums.RelationType.Asset);
     }
 
 

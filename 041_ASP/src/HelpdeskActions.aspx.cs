@@ -52,15 +52,15 @@ public partial class helpdesk_helpdeskactions_aspx : global::helpdesk_HelpdeskAc
                      // Agents with the AllAgents permission see every user with a positive id.
                      // Everyone else sees only agents who share at least one team with them; the
                      // subquery collects the current agent's teams through @aid. Both branches end
-                     // inside a WHERE clause, so the text appended after pQ can start with " AND".
-                     string pQ = LS.User.Current().IsInRole(Permission.AllAgents) ? "WHERE htblusers.userid > 0 " : "INNER JOIN htblagentteam ON htblagentteam.agentid = htblagents.agentid WHERE htblagentteam.teamid IN\r\n                                                                                  (SELECT DISTINCT teamid\r\n                                                                                    FROM          htblagentteam AS htblagentteam_1\r\n                                                                                    WHERE      (agentid = @aid)) AND htblusers.userid > 0 ";
+                     // inside a WHERE clause, so the text appended after agentFilter can start with " AND".
+                     string agentFilter = LS.User.Current().IsInRole(Permission.AllAgents) ? "WHERE htblusers.userid > 0 " : "INNER JOIN htblagentteam ON htblagentteam.agentid = htblagents.agentid WHERE htblagentteam.teamid IN\r\n                                                                                  (SELECT DISTINCT teamid\r\n                                                                                    FROM          htblagentteam AS htblagentteam_1\r\n                                                                                    WHERE      (agentid = @aid)) AND htblusers.userid > 0 ";
                     // The left join to htblticket can give several rows per agent. GROUP BY and
                     // DISTINCT reduce them to one row per active agent, and the outer query sorts
                     // by display name. The "My teams" list uses this table.
                     DataTable teamAgents = DB.ExecuteDataset(@"SELECT * FROM (SELECT DISTINCT htblagents.agentid, htblusers.name  AS dname, htblusers.img, htblusers.username, htblusers.userdomain
                                     FROM htblagents INNER JOIN
                                                     htblusers ON htblagents.userid = htblusers.userid  LEFT OUTER JOIN
-                                                    htblticket ON htblagents.agentid = htblticket.agentid " + pQ + @" AND htblagents.active = 1 AND htblusers.userid > 0 GROUP BY htblagents.agentid, htblusers.name, htblusers.img, htblusers.username, htblusers.userdomain) AS results
+                                                    htblticket ON htblagents.agentid = htblticket.agentid " + agentFilter + @" AND htblagents.active = 1 AND htblusers.userid > 0 GROUP BY htblagents.agentid, htblusers.name, htblusers.img, htblusers.username, htblusers.userdomain) AS results
                                     ORDER BY results.dname", DB.NewDBParameter("@aid", LS.User.Current().AgentId));
             // This is the same projection without the team filter, so it holds every active agent
             // with a positive user id. Its row count is compared with teamAgents to decide whether
@@ -273,7 +273,7 @@ public partial class helpdesk_helpdeskactions_aspx : global::helpdesk_HelpdeskAc
                     // With no "id" in the request, the ticket's agent is taken to be "0".
                     // Otherwise it is read from the ticket. A NULL agentid becomes an empty string
                     // through DBNull.ToString.
-                    var curSubscr = Request["id"] == null
+                    var ticketAgentId = Request["id"] == null
                         ? "0"
                         : DB.ExecuteScalar("SELECT agentid FROM htblticket WHERE ticketid = @p1",
                             DB.NewDBParameter("@p1", Request["id"])).ToString();
@@ -281,8 +281,8 @@ public partial class helpdesk_helpdeskactions_aspx : global::helpdesk_HelpdeskAc
                     // the ticket already has an assigned agent who is not the current user. An
                     // empty or "0" agent means nobody is assigned, so this choice is hidden.
                     bool editSubscr = Request["id"] == null ||
-                                      (curSubscr != "" && curSubscr != "0" &&
-                                       curSubscr != LS.User.Current().AgentId.ToString());
+                                      (ticketAgentId != "" && ticketAgentId != "0" &&
+                                       ticketAgentId != LS.User.Current().AgentId.ToString());
                     // The subscription tables appear only for the "assigntickets" action, and only
                     // to users allowed to subscribe to other agents' tickets.
                     if (Request["action"] == "assigntickets" &&
@@ -316,7 +316,7 @@ public partial class helpdesk_helpdeskactions_aspx : global::helpdesk_HelpdeskAc
                                                 // the ticket's agent is 7 and the current agent is
                                                 // 12. Secondary is highlighted here, and "Don't
                                                 // subscribe" at 281 is not.
-                                                if (curSubscr != LS.User.Current().AgentId.ToString())
+                                                if (ticketAgentId != LS.User.Current().AgentId.ToString())
                                                 {
                         __w.Write("color: light-dark(var(--global-dark-100), var(--global-white-100));");
                                                 }
@@ -351,7 +351,7 @@ public partial class helpdesk_helpdeskactions_aspx : global::helpdesk_HelpdeskAc
                                                 // one of "Secondary agent" and "Don't subscribe"
                                                 // starts highlighted. The two options in between
                                                 // never start selected.
-                                                if (curSubscr == LS.User.Current().AgentId.ToString())
+                                                if (ticketAgentId == LS.User.Current().AgentId.ToString())
                                                 {
                                                     
                         __w.Write("light-dark(var(--global-dark-100), var(--global-white-100)); ");
@@ -422,8 +422,8 @@ public partial class helpdesk_helpdeskactions_aspx : global::helpdesk_HelpdeskAc
                     
         __w.Write("/>\r\n<input type=\"hidden\" id=\"subscr\" name=\"subscr\" value=\"");
         // subscr is "1" only when the current user is already the ticket's agent. Example:
-        // curSubscr "12" with agent id 12 gives "1".
-        __w.Write(curSubscr == LS.User.Current().AgentId.ToString() ? "1" : "0");
+        // ticketAgentId "12" with agent id 12 gives "1".
+        __w.Write(ticketAgentId == LS.User.Current().AgentId.ToString() ? "1" : "0");
         __w.Write("\" />\r\n<input type=\"hidden\" id=\"subscr2\" name=\"subscr2\" value=\"");
         // subscr2 mirrors editSubscr, so the client script knows whether the second subscription
         // table was offered.

@@ -90,9 +90,9 @@ System.Web.HttpContext.Current.Response.AddHeader("Content-Type", "text/css");
     // Expires 10080 minutes = 7 days; since the body varies with DarkMode, a browser keeps
     // whichever variant it fetched first for that week.
     Response.Expires = 10080;
-    // Read once into DarkMode1 so most branches agree; LS.User.Current() must return a user here,
+    // Read once into darkMode so most branches agree; LS.User.Current() must return a user here,
     // or this throws before any CSS is written.
-    bool DarkMode1 = LS.User.Current().DarkMode;
+    bool darkMode = LS.User.Current().DarkMode;
 
 #line default
 __w.Write("\r\n\r\n.navmenu {\r\n    list-style-type: none;\r\n    width: 100%;\r\n    display: blo" +
@@ -113,7 +113,7 @@ __w.Write("\r\n\r\n.navmenu {\r\n    list-style-type: none;\r\n    width: 100%;\
 #line 50 "C:\xxampp\htdocs\css\NavBar.css.aspx"
  // Inside the .maindropdown .wspan img rule, dark mode adds invert(1) so dark icons show on a dark
  // background.
- if (DarkMode1) { 
+ if (darkMode) { 
 __w.Write("\r\n        filter: invert(1);\r\n    ");
  } 
 __w.Write("\r\n    }\r\n\r\n.maindropdown .wspan:hover {\r\n    text-decoration: none !important;\r\n}\r" +
@@ -122,7 +122,7 @@ __w.Write("\r\n    }\r\n\r\n.maindropdown .wspan:hover {\r\n    text-decoration:
 "cloudMenuItem {\r\n    float: right;\r\n}\r\n\r\n");
 
 #line 68 "C:\xxampp\htdocs\css\NavBar.css.aspx"
- if (DarkMode1) { 
+ if (darkMode) { 
 __w.Write("\r\n    .cloudMenuItem img {\r\n        filter: invert(1);\r\n    }\r\n");
 
 #line 72 "C:\xxampp\htdocs\css\NavBar.css.aspx"
@@ -132,7 +132,7 @@ __w.Write("\r\n\r\n.wspan .cloudMenuItem {\r\n    margin-left: 8px;\r\n}\r\n\r\n
 ": 0 none;\r\n    overflow: hidden;\r\n    top: 0;\r\n    padding: 0px;\r\n    ");
 
 #line 96 "C:\xxampp\htdocs\css\NavBar.css.aspx"
- // This branch calls LS.User.Current() again instead of using DarkMode1, so it reads the setting a
+ // This branch calls LS.User.Current() again instead of using darkMode, so it reads the setting a
  // second time.
  if (LS.User.Current().DarkMode) { 
 // Dark menubox: darker shadow, near-black border and dark background; the else branch gives the
@@ -214,7 +214,7 @@ __w.Write("images/search12-dark.png\') no-repeat scroll left 10px center;\r\n   
 #line 405 "C:\xxampp\htdocs\css\NavBar.css.aspx"
  // Placed after the light declaration so, in dark mode, this later background wins in the same
  // rule.
- if (DarkMode1) { 
+ if (darkMode) { 
 __w.Write("\r\n        background: var(--global-dark-50) url(\'");
 
 #line 406 "C:\xxampp\htdocs\css\NavBar.css.aspx"
@@ -236,7 +236,7 @@ __w.Write("images/search12-dark.png\') no-repeat scroll left 10px center;\r\n   
 #line 411 "C:\xxampp\htdocs\css\NavBar.css.aspx"
  // Same override for hover as for focus, so the dark-mode search box keeps its dark background on
  // hover.
- if (DarkMode1) { 
+ if (darkMode) { 
 __w.Write("\r\n        background: var(--global-dark-50) url(\'");
 
 #line 412 "C:\xxampp\htdocs\css\NavBar.css.aspx"
@@ -260,7 +260,7 @@ __w.Write("\r\n}\r\n\r\n.menubox .navbar-search::placeholder {\r\n    color: lig
 
 #line 509 "C:\xxampp\htdocs\css\NavBar.css.aspx"
  // The label's drop shadow is emitted only in light mode.
- if (!DarkMode1) { 
+ if (!darkMode) { 
 __w.Write("\r\n        box-shadow: 1px 1px 1px #aaa;\r\n    ");
 
 #line 511 "C:\xxampp\htdocs\css\NavBar.css.aspx"
