@@ -2200,22 +2200,22 @@ namespace ASP
             __w.Write(new LsButtonControl { ID = "enableWarrantyScanning", Text = "Enable warranty tracking on this server", IsDisabled = MigrateToNetworkDiscovery, Icon = new LsIconControl { Image = "scannow.png", Size = 10, CustomStyle = "padding-top:2px" } });
             __w.Write("\r\n        </div>\r\n\r\n        <br class=\"clear\"/>\r\n        <br />\r\n        ");
             LsButtonControl rescanFailedButton = new LsButtonControl();
-            ((LsControl)rescanFailedButton).Class = "POST warrantyAction";
+            rescanFailedButton.Class = "POST warrantyAction";
             rescanFailedButton.Text = "Rescan all failed warranties now";
             // The rescan buttons are disabled when no server tracks warranty, or during the
             // migration. Their posts use the button's rel text as the success message.
             rescanFailedButton.IsDisabled = MigrateToNetworkDiscovery || curServe == null;
             rescanFailedButton.Link = LS.General.PathPrefix() + "Scanning/ScanningMethods/ScanningServerActions.aspx?action=rescanfailedwarranties";
-            ((LsControl)rescanFailedButton).Rel = "All failed warranties are added to the scanqueue.";
+            rescanFailedButton.Rel = "All failed warranties are added to the scanqueue.";
             rescanFailedButton.Icon = new LsIconControl { Image = "scannow.png", Size = 10, CustomStyle = "padding-top:2px" };
             __w.Write(rescanFailedButton);
             __w.Write("\r\n        <br class=\"clear\"/>\r\n        <br />\r\n        ");
             LsButtonControl rescanAllButton = new LsButtonControl();
-            ((LsControl)rescanAllButton).Class = "POST warrantyAction";
+            rescanAllButton.Class = "POST warrantyAction";
             rescanAllButton.Text = "Rescan all assets warranties now";
             rescanAllButton.IsDisabled = MigrateToNetworkDiscovery || curServe == null;
             rescanAllButton.Link = LS.General.PathPrefix() + "Scanning/ScanningMethods/ScanningServerActions.aspx?action=rescanallwarranties";
-            ((LsControl)rescanAllButton).Rel = "All warranties are added to the scanqueue.";
+            rescanAllButton.Rel = "All warranties are added to the scanqueue.";
             rescanAllButton.Icon = new LsIconControl { Image = "scannow.png", Size = 10, CustomStyle = "padding-top:2px" };
             __w.Write(rescanAllButton);
             __w.Write("\r\n        <br class=\"clear\" />\r\n        <br /><br />\r\n\r\n        <strong>Warranty API" +

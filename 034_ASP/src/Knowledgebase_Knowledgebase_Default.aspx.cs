@@ -27,8 +27,7 @@ public partial class Knowledgebase_Knowledgebase_Default : LS.NoViewStatePage
         kbsetup = (DataTable)Application["hdsetup"];
         // Assumes the application-level setup table is loaded and has at least one row. A missing
         // entry, an empty table or a null value makes this throw.
-        string sa = ((DataTable)Application["hdsetup"]).Rows[0]["maxkbarticles"].ToString();
         // int.Parse throws on blank or non-numeric text, so the setting must hold a whole number.
-        this.maxkbarticles = int.Parse(sa);
+        this.maxkbarticles = int.Parse(kbsetup.Rows[0]["maxkbarticles"].ToString());
     }
 }

@@ -88,7 +88,6 @@ namespace ASP
             string[] f = edit ? EditMailboxFields : AddMailboxFields;
             string[] v = MailboxColumns.Select(c => !edit ? "" : c.StartsWith("password") || c.StartsWith("clientsecret") ? (Value(c) == "" ? "" : Mask) : Value(c)).ToArray();
             string protocol = edit ? v[0] : "2", protocol2 = edit ? v[9] : "1";
-            string n = edit ? "2" : "";
             __w.Write("\r\n<div id=\"selectserverd\"><div id=\"emailacctab\" class=\"selectedtab\"><a href=\"#\">" + Tr.Do("Mailbox") + "</a></div> <div id=\"emailacctab2\" class=\"unselectedtab\"><a href=\"#\">" + Tr.Do("Incoming") + "</a></div> <div id=\"emailacctab3\" class=\"unselectedtab\"><a href=\"#\">" + Tr.Do("Outgoing") + "</a></div></div>\r\n");
             __w.Write("<div id=\"emailacctabdiv\" class=\"emailacctabdiv\"><table>\r\n<tr><td>" + Tr.Do("E-mail address") + ":</td><td><input type=\"text\" id=\"address\" name=\"address\" class=\"required\" value=\"" + Value("address") + "\"/></td></tr>\r\n");
             __w.Write("<tr><td>" + Tr.Do("Display name") + ":</td><td><input type=\"text\" id=\"displayname\" name=\"displayname\" value=\"" + Value("displayname") + "\"/></td></tr></table>\r\n");

@@ -91,7 +91,7 @@ namespace ASP
             __w.Write("images/loading.gif\" width=\"24\" height=\"24\"/>\r\n                <br class=\"clear\"/>\r\n                <span>");
             // The label goes through Tr.Do with HTML encoding, so the translated text is escaped
             // before being written into the markup.
-            __w.Write(global::LS.Tr.Do("Treating File", global::LS.Tr.TranslationEncoding.HTML, ((object[])(global::System.Array.Empty<object>()))));
+            __w.Write(global::LS.Tr.Do("Treating File", global::LS.Tr.TranslationEncoding.HTML, global::System.Array.Empty<object>()));
             __w.Write(" ...</span>\r\n            </div>\r\n            <div style=\"display: none\" id=\"importInfo\">\r\n                    <div id=\"messageblock\" style=\"border: 1px solid rgb(189, 189, 189); border-radius: 4px; background: light-dark(rgb(248, 248, 248), var(--global-dark-30)); margin-bottom: 5px; padding:10px;width: 592px;\">\r\n                        <img src=\"");
             __w.Write(global::LS.General.PathPrefix());
             // The import info block starts hidden and is only displayed by the script after a
