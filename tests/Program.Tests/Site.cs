@@ -94,6 +94,37 @@ namespace Program.Tests
 
         public static string Text(HttpResponseMessage response) => response.Content.ReadAsStringAsync().Result;
 
+        /// <summary>
+        /// Runs page scripts in jsdom (Web/PageScript.js) after jQuery and jQuery UI: the script, then the page put
+        /// into the dialog loader as a dialog loads a form; returns the value of the expression, evaluated last.
+        /// </summary>
+        public static string RunPageScript(string expression, string script = null, string page = null)
+        {
+            var files = new List<string>();
+            foreach (var (text, extension) in new[] { (script, ".js"), (page, ".html") })
+            {
+                if (text == null) continue;
+                files.Add(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension));
+                File.WriteAllText(files[files.Count - 1], text);
+            }
+            var start = new ProcessStartInfo("node", "tests/Program.Tests/Web/PageScript.js Web/lib " + string.Join(" ", files))
+            {
+                WorkingDirectory = Root,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            };
+            using (var node = Process.Start(start))
+            {
+                node.StandardInput.Write(expression);
+                node.StandardInput.Close();
+                var output = node.StandardOutput.ReadToEnd().TrimEnd('\n');
+                node.WaitForExit();
+                files.ForEach(File.Delete);
+                return output;
+            }
+        }
+
         public void Dispose()
         {
             _client.Dispose();

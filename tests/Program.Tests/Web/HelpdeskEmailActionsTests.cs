@@ -95,6 +95,15 @@ namespace Program.Tests.Web
         }
 
         [Fact]
+        public void MailboxPasswordKeepsItsQuotesWhenShownAndHidden()
+        {
+            Assert.Equal("text pa\"ss'word|password pa\"ss'word", Site.RunPageScript(
+                "$('#password').val('pa\"ss\\'word'); [true, false].map(function (shown) {" +
+                " $('#addemailaccountfrm .togglePasswordMode').prop('checked', shown).trigger('change');" +
+                " return $('#password').attr('type') + ' ' + $('#password').val(); }).join('|')", page: Get("addemailaccount")));
+        }
+
+        [Fact]
         public void TemplateTakesItsStatesOutOfUnfilledStates()
         {
             Assert.Contains("[\"2\",\"Open\",\"#f00\"]", Get("unfilledstates&art=3"));

@@ -50,6 +50,16 @@ namespace Program.Tests.Web
         }
 
         [Fact]
+        public void WakeOnLanOfAReportTakesItsLoadingOverlayAway()
+        {
+            Assert.Equal("0 true", Site.RunPageScript(
+                "$.post = function (url, done) { done('{\"Error\":false,\"AddedRows\":[[\"3\"]],\"Emsg\":\"\"}'); };" +
+                " askrescanwol({ href: '/report.aspx' }); $('.ui-dialog-buttonset button:contains(Yes)').click();" +
+                " $('#Div1.ui-widget-overlay').length + ' ' + /3 assets are added to the queue/.test($('body').text())",
+                Site.Text(_site.Get("js/ralvorix.js.aspx", "light"))));
+        }
+
+        [Fact]
         public void QueryStringSwitchesTheMasterSheets()
         {
             Assert.Contains("#hdlogo", Site.Text(_site.Get("css/Client.master.css.aspx?customheader=1", "light")));
