@@ -83,9 +83,9 @@ internal sealed partial class AssetScanProcessor : IIpScan
             flag = false;
             dataRow = table.Rows[0];
             dataRow.BeginEdit();
-            // An existing record's State is reset to 1 only when both CacheRegistry.axq checks
+            // An existing record's State is reset to 1 only when both CacheRegistry.Instance checks
             // allow it for the stored state; otherwise a state set by a user survives the rescan.
-            if (CacheRegistry.axq.MakeActive(true) && CacheRegistry.axq.CanChangeStateOnRescan(Utils.FixDbNullInt(dataRow["State"])))
+            if (CacheRegistry.Instance.MakeActive(true) && CacheRegistry.Instance.CanChangeStateOnRescan(Utils.FixDbNullInt(dataRow["State"])))
             {
                 dataRow["State"] = 1;
             }
@@ -119,7 +119,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         // scan servers can be compared.
         dataRow["Lastchanged"] = dateTimeService.GetDatabaseDateTime();
         // Debug header data is written before EndEdit so it is part of the same row change.
-        ExtraDebugInfoEx.UpdateAssetWWWHeaders(asset.DebugInfo, dataRow, CacheRegistry.axq);
+        ExtraDebugInfoEx.UpdateAssetWWWHeaders(asset.DebugInfo, dataRow, CacheRegistry.Instance);
         dataRow.EndEdit();
         if (flag)
         {
@@ -293,7 +293,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
     {
         if (unpingable)
         {
-            row["ServiceVersion"] = CacheRegistry.axq.ServiceVersion;
+            row["ServiceVersion"] = CacheRegistry.Instance.ServiceVersion;
         }
     }
 
@@ -331,7 +331,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
     {
         if (byPassPing || bypassPingForTcpRescan)
         {
-            row["Scanserver"] = CacheRegistry.axq.ThisServer;
+            row["Scanserver"] = CacheRegistry.Instance.ThisServer;
         }
     }
 
@@ -357,9 +357,9 @@ internal sealed partial class AssetScanProcessor : IIpScan
 
     private static void SetSiteId(DataRow row)
     {
-        if (!CacheRegistry.axq.SiteId.IsNullOrEmpty())
+        if (!CacheRegistry.Instance.SiteId.IsNullOrEmpty())
         {
-            row["siteID"] = CacheRegistry.axq.SiteId;
+            row["siteID"] = CacheRegistry.Instance.SiteId;
         }
     }
 
@@ -486,7 +486,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
 
     private static bool IsAssetTypeExcluded(ScanningAsset asset)
     {
-        if (((IDataCache<int, ITsysAssetTypeExcludeCachedRow>)CacheRegistry.axq.TsysAssetTypeExclude).GetData((int)asset.AssetType) != null)
+        if (((IDataCache<int, ITsysAssetTypeExcludeCachedRow>)CacheRegistry.Instance.TsysAssetTypeExclude).GetData((int)asset.AssetType) != null)
         {
             return true;
         }
@@ -495,7 +495,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
 
     public bool AssetTypeIsExcluded(AssetTypes e)
     {
-        if (((IDataCache<int, ITsysAssetTypeExcludeCachedRow>)CacheRegistry.axq.TsysAssetTypeExclude).GetData((int)e) != null)
+        if (((IDataCache<int, ITsysAssetTypeExcludeCachedRow>)CacheRegistry.Instance.TsysAssetTypeExclude).GetData((int)e) != null)
         {
             return true;
         }
@@ -526,7 +526,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         IDbContext dbContext = DbContextFactory.Create(connection);
         try
         {
-            AsServer asServerByName = cnj.GetAsServerByName(CacheRegistry.axq.ThisServer, dbContext);
+            AsServer asServerByName = cnj.GetAsServerByName(CacheRegistry.Instance.ThisServer, dbContext);
             try
             {
                 DbDataAdapter dbDataAdapter = DB.Instance.NewDbDataAdapter();

@@ -8,7 +8,7 @@ using PrineMex.IBL.DatabaseCache;
 
 /// <summary>
 /// The service-wide settings and cached tables, read afresh on each use so the console's changes count at once;
-/// the program sets <see cref="ScanConfiguration"/> at start. <see cref="axq"/> is another name of <see cref="Instance"/>.
+/// the program sets <see cref="ScanConfiguration"/> at start.
 /// </summary>
 public class CacheRegistry
 {
@@ -16,8 +16,6 @@ public class CacheRegistry
     private const int NonActiveState = 2;
 
     public static CacheRegistry Instance { get; } = new CacheRegistry();
-
-    public static CacheRegistry axq => Instance;
 
     public static ScanConfiguration ScanConfiguration { get; set; }
 
