@@ -125,14 +125,14 @@ internal sealed partial class AssetScanProcessor : IIpScan
         {
             // A new row has no earlier values to compare, so it is saved first and every field is
             // then logged as new through AddChangeLogForNewAssetCustom.
-            DbAdapterHelper.clk(adapter, "UpdateDeviceCust", table, connection, true, null);
+            DbAdapterHelper.UpdateWithAdapter(adapter, "UpdateDeviceCust", table, connection, true, null);
             cnf.AddChangeLogForNewAssetCustom(dataRow, asset.AssetIdNumeric, AssetChangeSource.IPLocal, changeSources);
             return;
         }
         // For an existing row the save is handed over as a delegate, so the change log code
         // decides when the row is written relative to reading its changed fields; the row must not
         // be saved before that call.
-        Action updateAction = () => DbAdapterHelper.clk(adapter, "UpdateDeviceCust", table, connection, true, null);
+        Action updateAction = () => DbAdapterHelper.UpdateWithAdapter(adapter, "UpdateDeviceCust", table, connection, true, null);
         cnf.AddChangeLogForChangedAssetCustom(dataRow, asset.AssetIdNumeric, AssetChangeSource.IPLocal, updateAction, changeSources);
     }
 
@@ -580,8 +580,8 @@ internal sealed partial class AssetScanProcessor : IIpScan
                                 TableSyncHelper.xx(dataTable3, dataTable4, new List<string> { "AssetID", "AssetMacAddress" }, null);
                                 // Interface rows are saved before the MAC rows and before the ARP
                                 // table and crj run.
-                                DbAdapterHelper.clk(dbDataAdapter, "SaveSNMPInfo", dataTable, connection);
-                                DbAdapterHelper.clk(dbDataAdapter2, "SavetblSNMPAssetMac", dataTable3, connection);
+                                DbAdapterHelper.UpdateWithAdapter(dbDataAdapter, "SaveSNMPInfo", dataTable, connection);
+                                DbAdapterHelper.UpdateWithAdapter(dbDataAdapter2, "SavetblSNMPAssetMac", dataTable3, connection);
                                 SaveSnmpArpTable(asset, connection, dateTimeService);
                                 crj(asset, connection, dateTimeService);
                                 dataTable4.Dispose();
