@@ -576,8 +576,8 @@ internal sealed partial class AssetScanProcessor : IIpScan
                                 // Rows are matched on AssetID and IfIndex, with PortName passed
                                 // separately, so names kept from the stored rows are not lost in
                                 // the sync.
-                                TableSyncHelper.xx(dataTable, dataTable2, new List<string> { "AssetID", "IfIndex" }, new[] { "PortName" });
-                                TableSyncHelper.xx(dataTable3, dataTable4, new List<string> { "AssetID", "AssetMacAddress" }, null);
+                                TableSyncHelper.SyncRows(dataTable, dataTable2, new List<string> { "AssetID", "IfIndex" }, new[] { "PortName" });
+                                TableSyncHelper.SyncRows(dataTable3, dataTable4, new List<string> { "AssetID", "AssetMacAddress" }, null);
                                 // Interface rows are saved before the MAC rows and before the ARP
                                 // table and crj run.
                                 DbAdapterHelper.UpdateWithAdapter(dbDataAdapter, "SaveSNMPInfo", dataTable, connection);
