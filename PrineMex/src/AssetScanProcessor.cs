@@ -126,14 +126,14 @@ internal sealed partial class AssetScanProcessor : IIpScan
             // A new row has no earlier values to compare, so it is saved first and every field is
             // then logged as new through AddChangeLogForNewAssetCustom.
             DbAdapterHelper.UpdateWithAdapter(adapter, "UpdateDeviceCust", table, connection, true, null);
-            cnf.AddChangeLogForNewAssetCustom(dataRow, asset.AssetIdNumeric, AssetChangeSource.IPLocal, changeSources);
+            assetChangeLogManager.AddChangeLogForNewAssetCustom(dataRow, asset.AssetIdNumeric, AssetChangeSource.IPLocal, changeSources);
             return;
         }
         // For an existing row the save is handed over as a delegate, so the change log code
         // decides when the row is written relative to reading its changed fields; the row must not
         // be saved before that call.
         Action updateAction = () => DbAdapterHelper.UpdateWithAdapter(adapter, "UpdateDeviceCust", table, connection, true, null);
-        cnf.AddChangeLogForChangedAssetCustom(dataRow, asset.AssetIdNumeric, AssetChangeSource.IPLocal, updateAction, changeSources);
+        assetChangeLogManager.AddChangeLogForChangedAssetCustom(dataRow, asset.AssetIdNumeric, AssetChangeSource.IPLocal, updateAction, changeSources);
     }
 
     private static void SetSnmpOid(ScanningAsset asset, DataRow row, DuplicateCheckResult? duplicateCheckResult)
@@ -421,7 +421,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
             // A stored type is only overwritten when existing data is not marked more important
             // and the stored type is AssetUnknown or Meraki, or the scan found a real type, so an
             // unknown result never replaces a known type.
-            if (!cnq.IsExistingDataMoreImportant(asset.AssetIdNumeric, assetTypes) && (assetTypes == AssetTypes.AssetUnknown || assetTypes == AssetTypes.Meraki || asset.AssetType != AssetTypes.AssetUnknown))
+            if (!assetTypePriority.IsExistingDataMoreImportant(asset.AssetIdNumeric, assetTypes) && (assetTypes == AssetTypes.AssetUnknown || assetTypes == AssetTypes.Meraki || asset.AssetType != AssetTypes.AssetUnknown))
             {
                 row["AssetType"] = asset.AssetType;
             }
@@ -526,7 +526,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         IDbContext dbContext = DbContextFactory.Create(connection);
         try
         {
-            AsServer asServerByName = cnj.GetAsServerByName(CacheRegistry.Instance.ThisServer, dbContext);
+            AsServer asServerByName = asServerRepository.GetAsServerByName(CacheRegistry.Instance.ThisServer, dbContext);
             try
             {
                 DbDataAdapter dbDataAdapter = DB.Instance.NewDbDataAdapter();
