@@ -545,7 +545,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
                                 DB.Instance.AddParameterWithValue(dbDataAdapter.SelectCommand, "@Assetid", asset.AssetIdNumeric);
                                 DataTable dataTable = new DataTable();
                                 dbDataAdapter.Fill(dataTable);
-                                // dataTable2 and dataTable4 copy only the schemas; crn fills them
+                                // dataTable2 and dataTable4 copy only the schemas; FillScannedSnmpRows fills them
                                 // with the scanned rows, which are then synced against the stored
                                 // rows in dataTable and dataTable3.
                                 DataTable dataTable2 = dataTable.Clone();
@@ -555,7 +555,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
                                 DataTable dataTable3 = new DataTable();
                                 dbDataAdapter2.Fill(dataTable3);
                                 DataTable dataTable4 = dataTable3.Clone();
-                                crn(asset, dateTimeService, asServerByName, dataTable2, dataTable4, dataTable3, connection);
+                                FillScannedSnmpRows(asset, dateTimeService, asServerByName, dataTable2, dataTable4, dataTable3, connection);
                                 // A scanned interface with no port name takes the stored PortName
                                 // for the same IfIndex; two null IfIndex values also count as
                                 // equal. Only non-blank stored names are copied.
@@ -572,18 +572,18 @@ internal sealed partial class AssetScanProcessor : IIpScan
                                         }
                                     }
                                 }
-                                crm(dataTable4);
+                                RemoveDuplicateMacRows(dataTable4);
                                 // Rows are matched on AssetID and IfIndex, with PortName passed
                                 // separately, so names kept from the stored rows are not lost in
                                 // the sync.
                                 TableSyncHelper.SyncRows(dataTable, dataTable2, new List<string> { "AssetID", "IfIndex" }, new[] { "PortName" });
                                 TableSyncHelper.SyncRows(dataTable3, dataTable4, new List<string> { "AssetID", "AssetMacAddress" }, null);
                                 // Interface rows are saved before the MAC rows and before the ARP
-                                // table and crj run.
+                                // table and SaveSnmpIpAddresses run.
                                 DbAdapterHelper.UpdateWithAdapter(dbDataAdapter, "SaveSNMPInfo", dataTable, connection);
                                 DbAdapterHelper.UpdateWithAdapter(dbDataAdapter2, "SavetblSNMPAssetMac", dataTable3, connection);
                                 SaveSnmpArpTable(asset, connection, dateTimeService);
-                                crj(asset, connection, dateTimeService);
+                                SaveSnmpIpAddresses(asset, connection, dateTimeService);
                                 dataTable4.Dispose();
                                 dataTable.Dispose();
                             }
@@ -622,7 +622,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
             catch (Exception exception)
             {
                 // Any failure in the SNMP save is only logged, so the rest of the asset save goes
-                // on; the ARP queueing and crl below still run.
+                // on; the ARP queueing and LogSnmpSummary below still run.
                 Logger.Info(asset, exception);
             }
         }
@@ -640,7 +640,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
             Logger.LogSection(LogSection.Global, LogLevel.Debug, asset, $"Queueing {asset.SnmpArpTable.Count} ARP table entries for processing");
             DeviceDiscoveryProcessingJob.QueueEntries(asset.SnmpArpTable);
         }
-        crl(asset);
+        LogSnmpSummary(asset);
     }
 
     private static void SaveSnmpArpTable(ScanningAsset asset, IDbConnection connection, IDateTimeService dateTimeService)
@@ -653,7 +653,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         DateTime databaseDateTime = dateTimeService.GetDatabaseDateTime();
         // ARP rows are keyed on AssetID, IfIndex and IpAddress. Only non-null entry values are
         // assigned, so a missing value does not overwrite a stored one.
-        crk(asset, connection, databaseDateTime, asset.SnmpArpTable, "tblSNMPArp", new[] { "AssetID", "IfIndex", "IpAddress" }, delegate (ArpTableEntry entry, DataRow row)
+        SaveRowsByKey(asset, connection, databaseDateTime, asset.SnmpArpTable, "tblSNMPArp", new[] { "AssetID", "IfIndex", "IpAddress" }, delegate (ArpTableEntry entry, DataRow row)
         {
             Utils.AssignIfNotNull(row, "AssetIPType", entry.Family);
             Utils.AssignIfNotNull(row, "AssetIPAddress", entry.IpAddress);
