@@ -449,7 +449,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
 
     private static void SaveLinuxInfo(ScanningAsset asset, IDbConnection connection, IDateTimeService dateTimeService)
     {
-        if (at.ade(asset))
+        if (LinuxScanSaving.UsesLinuxScanningManager(asset))
         {
             DiContainer.GetInstance<ILinuxScanningManager>().SaveLinuxInfo(asset, connection);
         }
