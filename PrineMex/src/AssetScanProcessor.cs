@@ -92,20 +92,20 @@ internal sealed partial class AssetScanProcessor : IIpScan
         }
         // Banners are normalized, then cut to the column width, 500 characters here and 255 for
         // SSH, so overlong values do not fail the save.
-        dataRow["HTTPTitle"] = MyStrings.Left(MyStrings.NormalizeBanner(asset.HttpTitle), 500);
-        dataRow["HttpServer"] = MyStrings.Left(MyStrings.NormalizeBanner(asset.HttpServer), 500);
-        dataRow["HttpsServer"] = MyStrings.Left(MyStrings.NormalizeBanner(asset.HttpsServer), 500);
-        dataRow["FTPheader"] = MyStrings.Left(MyStrings.NormalizeBanner(asset.FtpHeader), 500);
-        dataRow["SMTPheader"] = MyStrings.Left(MyStrings.NormalizeBanner(asset.SMTPHeader), 500);
+        dataRow["HTTPTitle"] = StringHelper.Left(StringHelper.NormalizeBanner(asset.HttpTitle), 500);
+        dataRow["HttpServer"] = StringHelper.Left(StringHelper.NormalizeBanner(asset.HttpServer), 500);
+        dataRow["HttpsServer"] = StringHelper.Left(StringHelper.NormalizeBanner(asset.HttpsServer), 500);
+        dataRow["FTPheader"] = StringHelper.Left(StringHelper.NormalizeBanner(asset.FtpHeader), 500);
+        dataRow["SMTPheader"] = StringHelper.Left(StringHelper.NormalizeBanner(asset.SMTPHeader), 500);
         SetSnmpOid(asset, dataRow, duplicateCheckResult);
         SetDnsName(asset, dataRow);
-        dataRow["SSHServer"] = MyStrings.Left(MyStrings.NormalizeBanner(asset.SSHServer), 255);
+        dataRow["SSHServer"] = StringHelper.Left(StringHelper.NormalizeBanner(asset.SSHServer), 255);
         dataRow["DmidecodeError"] = asset.DmidecodeNotInstalled;
         dataRow["Printerstatus"] = asset.MyPrinterInfo.PrinterStatus;
-        dataRow["HardwareVersion"] = MyStrings.Left(asset.HardwareVersion.Trim(), 50);
-        dataRow["SoftwareVersion"] = MyStrings.Left(asset.SoftwareVersion.Trim(), 50);
-        dataRow["FirmwareVersion"] = MyStrings.Left(asset.FirmwareVersion.Trim(), 50);
-        dataRow["DeviceVersion"] = MyStrings.Left(asset.DeviceVersion.Trim(), 50);
+        dataRow["HardwareVersion"] = StringHelper.Left(asset.HardwareVersion.Trim(), 50);
+        dataRow["SoftwareVersion"] = StringHelper.Left(asset.SoftwareVersion.Trim(), 50);
+        dataRow["FirmwareVersion"] = StringHelper.Left(asset.FirmwareVersion.Trim(), 50);
+        dataRow["DeviceVersion"] = StringHelper.Left(asset.DeviceVersion.Trim(), 50);
         SetPrintedPages(asset, dataRow);
         SetPrintedColorPages(asset, dataRow);
         SetPrintedMonoPages(asset, dataRow);
@@ -143,7 +143,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         {
             return;
         }
-        row["SnmpOID"] = MyStrings.Left(asset.ObjectID.Trim(), 150);
+        row["SnmpOID"] = StringHelper.Left(asset.ObjectID.Trim(), 150);
     }
 
     private static void SetSystemSku(ScanningAsset asset, bool isNew, DataRow row)
@@ -154,7 +154,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
             // the old SKU is kept.
             if (!string.IsNullOrEmpty(asset.SystemSKU))
             {
-                row["SystemSku"] = MyStrings.Left(asset.SystemSKU.Trim(), 200);
+                row["SystemSku"] = StringHelper.Left(asset.SystemSKU.Trim(), 200);
             }
             else if (ConfigurationReader.GetIntSetting("ClearSkuIfNotFound", 0, null) == 1)
             {
@@ -170,7 +170,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         // empty or whitespace scan keeps the old value instead of wiping it.
         if (isNew || (!Utils.Locked(row["serialnumberlock"]) && !text.IsNullOrWhiteSpace()))
         {
-            row["Serialnumber"] = MyStrings.Left(text, 100);
+            row["Serialnumber"] = StringHelper.Left(text, 100);
         }
         // SerialNumberScanned keeps the raw scanned value whatever the lock, but not when nothing
         // was found or when the serial number's change source is Antivirus.
@@ -182,7 +182,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
             {
                 Logger.Warn("Serial number for " + asset.AssetUnique + " will be truncated: " + text);
             }
-            row["SerialNumberScanned"] = MyStrings.Left(text, 100);
+            row["SerialNumberScanned"] = StringHelper.Left(text, 100);
         }
     }
 
@@ -190,7 +190,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
     {
         if (isNew || !Utils.Locked(row["Modellock"]))
         {
-            row["Model"] = MyStrings.Left(asset.Model.Trim(), 200);
+            row["Model"] = StringHelper.Left(asset.Model.Trim(), 200);
         }
     }
 
@@ -198,7 +198,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
     {
         if (isNew || !Utils.Locked(row["Contactlock"]))
         {
-            row["Contact"] = MyStrings.Left(asset.Contact.Trim(), 200);
+            row["Contact"] = StringHelper.Left(asset.Contact.Trim(), 200);
         }
     }
 
@@ -206,7 +206,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
     {
         if (isNew || !Utils.Locked(row["Manufacturerlock"]))
         {
-            row["Manufacturer"] = MyStrings.Left(asset.Manufacturer.Trim(), 200);
+            row["Manufacturer"] = StringHelper.Left(asset.Manufacturer.Trim(), 200);
         }
     }
 
@@ -214,7 +214,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
     {
         if (isNew || !Utils.Locked(row["Locationlock"]))
         {
-            row["Location"] = MyStrings.Left(asset.Location.Trim(), 300);
+            row["Location"] = StringHelper.Left(asset.Location.Trim(), 300);
         }
     }
 
@@ -262,11 +262,11 @@ internal sealed partial class AssetScanProcessor : IIpScan
         // come back from name lookups.
         if (!asset.DNSName.IsNullOrEmpty())
         {
-            row["DNSName"] = MyStrings.Left(asset.DNSName.Replace("\0", string.Empty).Trim(), 500);
+            row["DNSName"] = StringHelper.Left(asset.DNSName.Replace("\0", string.Empty).Trim(), 500);
         }
         else
         {
-            row["DNSName"] = MyStrings.Left(asset.DNSName.Trim(), 500);
+            row["DNSName"] = StringHelper.Left(asset.DNSName.Trim(), 500);
         }
     }
 
@@ -377,7 +377,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
     {
         if (!Utils.Locked(row["Descriptionlock"]))
         {
-            row["Description"] = MyStrings.Left(asset.Description.Trim(), 250);
+            row["Description"] = StringHelper.Left(asset.Description.Trim(), 250);
         }
     }
 
@@ -389,26 +389,26 @@ internal sealed partial class AssetScanProcessor : IIpScan
         {
             if (!Utils.Locked(row["Assetnamelock"]))
             {
-                row["Assetname"] = MyStrings.Left(asset.AssetName.Trim(), 200);
+                row["Assetname"] = StringHelper.Left(asset.AssetName.Trim(), 200);
             }
         }
         else if (asset.AssetType == AssetTypes.Vmware && asset.Esxi != null)
         {
             if (!Utils.Locked(row["Assetnamelock"]))
             {
-                row["Assetname"] = MyStrings.Left(asset.AssetName.Trim(), 200);
+                row["Assetname"] = StringHelper.Left(asset.AssetName.Trim(), 200);
             }
         }
         else if (asset.AssetType == AssetTypes.Vcenter && asset.VCenter != null)
         {
             if (!Utils.Locked(row["Assetnamelock"]))
             {
-                row["Assetname"] = MyStrings.Left(asset.AssetName.Trim(), 200);
+                row["Assetname"] = StringHelper.Left(asset.AssetName.Trim(), 200);
             }
         }
         else if (!Utils.Locked(row["Assetnamelock"]))
         {
-            row["Assetname"] = MyStrings.Left(asset.AssetName.Trim(), 200);
+            row["Assetname"] = StringHelper.Left(asset.AssetName.Trim(), 200);
         }
     }
 
