@@ -101,7 +101,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         SetDnsName(asset, dataRow);
         dataRow["SSHServer"] = StringHelper.Left(StringHelper.NormalizeBanner(asset.SSHServer), 255);
         dataRow["DmidecodeError"] = asset.DmidecodeNotInstalled;
-        dataRow["Printerstatus"] = asset.MyPrinterInfo.PrinterStatus;
+        dataRow["Printerstatus"] = asset.PrinterInfo.PrinterStatus;
         dataRow["HardwareVersion"] = StringHelper.Left(asset.HardwareVersion.Trim(), 50);
         dataRow["SoftwareVersion"] = StringHelper.Left(asset.SoftwareVersion.Trim(), 50);
         dataRow["FirmwareVersion"] = StringHelper.Left(asset.FirmwareVersion.Trim(), 50);
@@ -222,7 +222,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
     {
         // Page counters that are missing or not whole 32-bit numbers, such as "" or "12.5", are
         // stored as DBNull rather than 0, so no count is shown as zero pages.
-        if (int.TryParse(asset.MyPrinterInfo.PrintedMonoPages, out var result))
+        if (int.TryParse(asset.PrinterInfo.PrintedMonoPages, out var result))
         {
             row["PrintedMonoPages"] = result.ToString();
         }
@@ -234,7 +234,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
 
     private static void SetPrintedColorPages(ScanningAsset asset, DataRow row)
     {
-        if (int.TryParse(asset.MyPrinterInfo.PrintedColorPages, out var result))
+        if (int.TryParse(asset.PrinterInfo.PrintedColorPages, out var result))
         {
             row["PrintedColorPages"] = result.ToString();
         }
@@ -246,7 +246,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
 
     private static void SetPrintedPages(ScanningAsset asset, DataRow row)
     {
-        if (int.TryParse(asset.MyPrinterInfo.PrintedPages, out var result))
+        if (int.TryParse(asset.PrinterInfo.PrintedPages, out var result))
         {
             row["Printedpages"] = result.ToString();
         }

@@ -63,7 +63,7 @@ namespace PrineMex.Domain.Scanning
         public string SMTPHeader { get; set; } = string.Empty;
         public string SSHServer { get; set; } = string.Empty;
         public bool DmidecodeNotInstalled { get; set; }
-        public PrinterInfo MyPrinterInfo { get; } = new PrinterInfo();
+        public PrinterInfo PrinterInfo { get; } = new PrinterInfo();
         public string HardwareVersion { get; set; } = string.Empty;
         public string SoftwareVersion { get; set; } = string.Empty;
         public string FirmwareVersion { get; set; } = string.Empty;
