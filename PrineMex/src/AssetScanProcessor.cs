@@ -66,12 +66,12 @@ internal sealed partial class AssetScanProcessor : IIpScan
         table.Reset();
         adapter.Fill(table);
         DataRow dataRow;
-        bool flag;
-        // No tblAssetCustom row yet: a new one is added with State 1 and flag set, so the Set*
+        bool isNew;
+        // No tblAssetCustom row yet: a new one is added with State 1 and isNew set, so the Set*
         // helpers below ignore the user locks, which have no value on a fresh row.
         if (table.Rows.Count == 0)
         {
-            flag = true;
+            isNew = true;
             dataRow = table.NewRow();
             table.Rows.Add(dataRow);
             dataRow.BeginEdit();
@@ -80,7 +80,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         }
         else
         {
-            flag = false;
+            isNew = false;
             dataRow = table.Rows[0];
             dataRow.BeginEdit();
             // An existing record's State is reset to 1 only when both CacheRegistry.Instance checks
@@ -109,19 +109,19 @@ internal sealed partial class AssetScanProcessor : IIpScan
         SetPrintedPages(asset, dataRow);
         SetPrintedColorPages(asset, dataRow);
         SetPrintedMonoPages(asset, dataRow);
-        SetLocation(asset, flag, dataRow);
-        SetManufacturer(asset, flag, dataRow);
-        SetContact(asset, flag, dataRow);
-        SetModel(asset, flag, dataRow);
-        SetSerialNumber(asset, changeSources, flag, dataRow);
-        SetSystemSku(asset, flag, dataRow);
+        SetLocation(asset, isNew, dataRow);
+        SetManufacturer(asset, isNew, dataRow);
+        SetContact(asset, isNew, dataRow);
+        SetModel(asset, isNew, dataRow);
+        SetSerialNumber(asset, changeSources, isNew, dataRow);
+        SetSystemSku(asset, isNew, dataRow);
         // Lastchanged always takes the database clock, not the scanner's, so times from different
         // scan servers can be compared.
         dataRow["Lastchanged"] = dateTimeService.GetDatabaseDateTime();
         // Debug header data is written before EndEdit so it is part of the same row change.
         ExtraDebugInfoEx.UpdateAssetWWWHeaders(asset.DebugInfo, dataRow, CacheRegistry.Instance);
         dataRow.EndEdit();
-        if (flag)
+        if (isNew)
         {
             // A new row has no earlier values to compare, so it is saved first and every field is
             // then logged as new through AddChangeLogForNewAssetCustom.
@@ -417,11 +417,11 @@ internal sealed partial class AssetScanProcessor : IIpScan
         if (!Utils.Locked(row["AssetTypeLock"]))
         {
             // An unreadable stored type becomes the enum default.
-            AssetTypes assetTypes = (Enum.TryParse<AssetTypes>(row["AssetType"]?.ToString(), out var result) ? result : default(AssetTypes));
+            AssetTypes storedType = (Enum.TryParse<AssetTypes>(row["AssetType"]?.ToString(), out var result) ? result : default(AssetTypes));
             // A stored type is only overwritten when existing data is not marked more important
             // and the stored type is AssetUnknown or Meraki, or the scan found a real type, so an
             // unknown result never replaces a known type.
-            if (!assetTypePriority.IsExistingDataMoreImportant(asset.AssetIdNumeric, assetTypes) && (assetTypes == AssetTypes.AssetUnknown || assetTypes == AssetTypes.Meraki || asset.AssetType != AssetTypes.AssetUnknown))
+            if (!assetTypePriority.IsExistingDataMoreImportant(asset.AssetIdNumeric, storedType) && (storedType == AssetTypes.AssetUnknown || storedType == AssetTypes.Meraki || asset.AssetType != AssetTypes.AssetUnknown))
             {
                 row["AssetType"] = asset.AssetType;
             }
