@@ -529,93 +529,93 @@ internal sealed partial class AssetScanProcessor : IIpScan
             AsServer asServerByName = asServerRepository.GetAsServerByName(CacheRegistry.Instance.ThisServer, dbContext);
             try
             {
-                DbDataAdapter dbDataAdapter = DB.Instance.NewDbDataAdapter();
+                DbDataAdapter interfaceAdapter = DB.Instance.NewDbDataAdapter();
                 try
                 {
-                    DbDataAdapter dbDataAdapter2 = DB.Instance.NewDbDataAdapter();
+                    DbDataAdapter macAdapter = DB.Instance.NewDbDataAdapter();
                     try
                     {
-                        DbCommand dbCommand = DB.Instance.NewDbCommand("SELECT * FROM tblSNMPInfo where Assetid=@Assetid", connection);
+                        DbCommand interfaceSelect = DB.Instance.NewDbCommand("SELECT * FROM tblSNMPInfo where Assetid=@Assetid", connection);
                         try
                         {
-                            DbCommand dbCommand2 = DB.Instance.NewDbCommand("SELECT * FROM tblSNMPAssetMac where Assetid=@Assetid", connection);
+                            DbCommand macSelect = DB.Instance.NewDbCommand("SELECT * FROM tblSNMPAssetMac where Assetid=@Assetid", connection);
                             try
                             {
-                                dbDataAdapter.SelectCommand = dbCommand;
-                                DB.Instance.AddParameterWithValue(dbDataAdapter.SelectCommand, "@Assetid", asset.AssetIdNumeric);
-                                DataTable dataTable = new DataTable();
-                                dbDataAdapter.Fill(dataTable);
-                                // dataTable2 and dataTable4 copy only the schemas; FillScannedSnmpRows fills them
+                                interfaceAdapter.SelectCommand = interfaceSelect;
+                                DB.Instance.AddParameterWithValue(interfaceAdapter.SelectCommand, "@Assetid", asset.AssetIdNumeric);
+                                DataTable storedInterfaces = new DataTable();
+                                interfaceAdapter.Fill(storedInterfaces);
+                                // scannedInterfaces and scannedMacs copy only the schemas; FillScannedSnmpRows fills them
                                 // with the scanned rows, which are then synced against the stored
-                                // rows in dataTable and dataTable3.
-                                DataTable dataTable2 = dataTable.Clone();
-                                dataTable2.Clear();
-                                dbDataAdapter2.SelectCommand = dbCommand2;
-                                DB.Instance.AddParameterWithValue(dbDataAdapter2.SelectCommand, "@Assetid", asset.AssetIdNumeric);
-                                DataTable dataTable3 = new DataTable();
-                                dbDataAdapter2.Fill(dataTable3);
-                                DataTable dataTable4 = dataTable3.Clone();
-                                FillScannedSnmpRows(asset, dateTimeService, asServerByName, dataTable2, dataTable4, dataTable3, connection);
+                                // rows in storedInterfaces and storedMacs.
+                                DataTable scannedInterfaces = storedInterfaces.Clone();
+                                scannedInterfaces.Clear();
+                                macAdapter.SelectCommand = macSelect;
+                                DB.Instance.AddParameterWithValue(macAdapter.SelectCommand, "@Assetid", asset.AssetIdNumeric);
+                                DataTable storedMacs = new DataTable();
+                                macAdapter.Fill(storedMacs);
+                                DataTable scannedMacs = storedMacs.Clone();
+                                FillScannedSnmpRows(asset, dateTimeService, asServerByName, scannedInterfaces, scannedMacs, storedMacs, connection);
                                 // A scanned interface with no port name takes the stored PortName
                                 // for the same IfIndex; two null IfIndex values also count as
                                 // equal. Only non-blank stored names are copied.
-                                foreach (DataRow dataRow in dataTable2.Rows)
+                                foreach (DataRow scannedRow in scannedInterfaces.Rows)
                                 {
-                                    foreach (DataRow dataRow2 in dataTable.Rows)
+                                    foreach (DataRow storedRow in storedInterfaces.Rows)
                                     {
-                                        int? num = dataRow["IfIndex"] as int?;
-                                        int? num2 = dataRow2["IfIndex"] as int?;
-                                        if (num.GetValueOrDefault() == num2.GetValueOrDefault() & num.HasValue == num2.HasValue && !string.IsNullOrWhiteSpace(dataRow2["PortName"] as string))
+                                        int? scannedIfIndex = scannedRow["IfIndex"] as int?;
+                                        int? storedIfIndex = storedRow["IfIndex"] as int?;
+                                        if (scannedIfIndex.GetValueOrDefault() == storedIfIndex.GetValueOrDefault() & scannedIfIndex.HasValue == storedIfIndex.HasValue && !string.IsNullOrWhiteSpace(storedRow["PortName"] as string))
                                         {
-                                            dataRow["PortName"] = dataRow2["PortName"];
+                                            scannedRow["PortName"] = storedRow["PortName"];
                                             break;
                                         }
                                     }
                                 }
-                                RemoveDuplicateMacRows(dataTable4);
+                                RemoveDuplicateMacRows(scannedMacs);
                                 // Rows are matched on AssetID and IfIndex, with PortName passed
                                 // separately, so names kept from the stored rows are not lost in
                                 // the sync.
-                                TableSyncHelper.SyncRows(dataTable, dataTable2, new List<string> { "AssetID", "IfIndex" }, new[] { "PortName" });
-                                TableSyncHelper.SyncRows(dataTable3, dataTable4, new List<string> { "AssetID", "AssetMacAddress" }, null);
+                                TableSyncHelper.SyncRows(storedInterfaces, scannedInterfaces, new List<string> { "AssetID", "IfIndex" }, new[] { "PortName" });
+                                TableSyncHelper.SyncRows(storedMacs, scannedMacs, new List<string> { "AssetID", "AssetMacAddress" }, null);
                                 // Interface rows are saved before the MAC rows and before the ARP
                                 // table and SaveSnmpIpAddresses run.
-                                DbAdapterHelper.UpdateWithAdapter(dbDataAdapter, "SaveSNMPInfo", dataTable, connection);
-                                DbAdapterHelper.UpdateWithAdapter(dbDataAdapter2, "SavetblSNMPAssetMac", dataTable3, connection);
+                                DbAdapterHelper.UpdateWithAdapter(interfaceAdapter, "SaveSNMPInfo", storedInterfaces, connection);
+                                DbAdapterHelper.UpdateWithAdapter(macAdapter, "SavetblSNMPAssetMac", storedMacs, connection);
                                 SaveSnmpArpTable(asset, connection, dateTimeService);
                                 SaveSnmpIpAddresses(asset, connection, dateTimeService);
-                                dataTable4.Dispose();
-                                dataTable.Dispose();
+                                scannedMacs.Dispose();
+                                storedInterfaces.Dispose();
                             }
                             finally
                             {
-                                if (dbCommand2 != null)
+                                if (macSelect != null)
                                 {
-                                    dbCommand2.Dispose();
+                                    macSelect.Dispose();
                                 }
                             }
                         }
                         finally
                         {
-                            if (dbCommand != null)
+                            if (interfaceSelect != null)
                             {
-                                dbCommand.Dispose();
+                                interfaceSelect.Dispose();
                             }
                         }
                     }
                     finally
                     {
-                        if (dbDataAdapter2 != null)
+                        if (macAdapter != null)
                         {
-                            dbDataAdapter2.Dispose();
+                            macAdapter.Dispose();
                         }
                     }
                 }
                 finally
                 {
-                    if (dbDataAdapter != null)
+                    if (interfaceAdapter != null)
                     {
-                        dbDataAdapter.Dispose();
+                        interfaceAdapter.Dispose();
                     }
                 }
             }
