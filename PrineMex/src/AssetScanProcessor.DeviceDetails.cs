@@ -22,20 +22,20 @@ internal sealed partial class AssetScanProcessor : IIpScan
   /// </summary>
   private static void SaveMacAddresses(IScanningAsset asset, ScannedBy scanType, IDbConnection conn, IScanConfig config)
   {
-    DataTable schemaTable;
-    using (DataTable dataSet = new DataTable())
+    DataTable scannedRows;
+    using (DataTable storedRows = new DataTable())
     {
-      schemaTable = null;
+      scannedRows = null;
       using (DbDataAdapter dbDataAdapter = DB.Instance.NewDbDataAdapter())
       {
         try {
           dbDataAdapter.SelectCommand = DB.Instance.NewDbCommand("SELECT * FROM tblassetMacAddress where AssetID=@AssetId", conn);
           DB.Instance.AddParameterWithValue(dbDataAdapter.SelectCommand, "@AssetId", asset.AssetIdNumeric);
-          dbDataAdapter.Fill(dataSet);
+          dbDataAdapter.Fill(storedRows);
           // The clone gives an empty table with the same columns as the stored rows, so new rows
           // can be compared against them by the sync helper.
-          schemaTable = dataSet.Clone();
-          schemaTable.Clear();
+          scannedRows = storedRows.Clone();
+          scannedRows.Clear();
           using (var ctx = DbContextFactory.Create(conn))
           {
             string primaryMacAddress = null;
@@ -48,35 +48,35 @@ internal sealed partial class AssetScanProcessor : IIpScan
             {
               // The blacklist filter may blank out an address; blank results are dropped rather
               // than stored.
-              string text = config.MacAddressBlackListFilter.Filter(macAddress);
-              if (!string.IsNullOrWhiteSpace(text))
+              string filteredMac = config.MacAddressBlackListFilter.Filter(macAddress);
+              if (!string.IsNullOrWhiteSpace(filteredMac))
               {
-                var dataRow = schemaTable.NewRow();
+                var dataRow = scannedRows.NewRow();
                 dataRow["AssetID"] = asset.AssetID;
-                dataRow["mac"] = text;
+                dataRow["mac"] = filteredMac;
                 dataRow["FoundByLastScanTypeBitmask"] = scanType;
                 // The primary MAC is placed first in the table, so it keeps first position ahead
                 // of addresses found earlier in the loop.
-                if (text == primaryMacAddress)
+                if (filteredMac == primaryMacAddress)
                 {
-                  schemaTable.Rows.InsertAt(dataRow, 0);
+                  scannedRows.Rows.InsertAt(dataRow, 0);
                 }
                 else
                 {
-                  schemaTable.Rows.Add(dataRow);
+                  scannedRows.Rows.Add(dataRow);
                 }
               }
             }
 
             // Rows are matched on AssetID and Mac; for matched rows only
             // FoundByLastScanTypeBitmask is compared.
-            TableSyncHelper.SyncRows(dataSet, schemaTable, [
+            TableSyncHelper.SyncRows(storedRows, scannedRows, [
               "AssetID",
               "Mac"
             ], [
               "FoundByLastScanTypeBitmask"
             ]);
-            DbAdapterHelper.UpdateWithAdapter(dbDataAdapter, "SaveMacAddresses", dataSet, conn, false, [
+            DbAdapterHelper.UpdateWithAdapter(dbDataAdapter, "SaveMacAddresses", storedRows, conn, false, [
               "FoundByLastScanTypeBitmask"
             ]);
             // The primary MAC wins over asset.Mac for the tblassets column; when both are blank
@@ -94,7 +94,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
           Logger.DBG(asset, exception);
         }
 
-        schemaTable?.Dispose();
+        scannedRows?.Dispose();
         dbDataAdapter.SelectCommand?.Dispose();
       }
     }
@@ -178,8 +178,8 @@ internal sealed partial class AssetScanProcessor : IIpScan
       return;
     }
 
-    DataTable dataSet = new DataTable();
-    DataTable schemaTable = null;
+    DataTable storedRows = new DataTable();
+    DataTable scannedRows = null;
 
     try
     {
@@ -187,17 +187,17 @@ internal sealed partial class AssetScanProcessor : IIpScan
       {
         dbDataAdapter.SelectCommand = DB.Instance.NewDbCommand("SELECT * FROM tblUps where AssetID=@AssetId", conn);
         DB.Instance.AddParameterWithValue(dbDataAdapter.SelectCommand, "@AssetId", asset.AssetID);
-        dbDataAdapter.Fill(dataSet);
-        schemaTable = dataSet.Clone();
-        schemaTable.Clear();
-        DataRow row = schemaTable.NewRow();
+        dbDataAdapter.Fill(storedRows);
+        scannedRows = storedRows.Clone();
+        scannedRows.Clear();
+        DataRow row = scannedRows.NewRow();
         row["AssetId"] = asset.AssetID;
         asset.UpsSnmpInfo.FillDataRow(row);
-        schemaTable.Rows.Add(row);
+        scannedRows.Rows.Add(row);
         // Syncing one new row against what was loaded lets an existing row be updated instead of
         // duplicated.
-        TableSyncHelper.SyncTable(dataSet, schemaTable, "tblUps", null);
-        DbAdapterHelper.UpdateWithAdapter(dbDataAdapter, "saveUpsSnmpInfo", dataSet, conn, false, null);
+        TableSyncHelper.SyncTable(storedRows, scannedRows, "tblUps", null);
+        DbAdapterHelper.UpdateWithAdapter(dbDataAdapter, "saveUpsSnmpInfo", storedRows, conn, false, null);
       }
     }
     catch (Exception exception)
@@ -205,8 +205,8 @@ internal sealed partial class AssetScanProcessor : IIpScan
       Logger.DBG(exception, "Error saving ups smnp info for " + asset.AssetUnique);
     }
 
-    schemaTable?.Dispose();
-    dataSet.Dispose();
+    scannedRows?.Dispose();
+    storedRows.Dispose();
   }
 
   private static void SaveAssetRelations(IScanningAsset asset, IDbConnection conn)
@@ -242,8 +242,8 @@ internal sealed partial class AssetScanProcessor : IIpScan
         }
 
 
-        object obj = DB.Instance.ExecuteScalar(conn, commandText, DB.Instance.NewDBParameter("@thisId", asset.AssetIdNumeric), DB.Instance.NewDBParameter("@otherId", relation.RelatedAssetId), DB.Instance.NewDBParameter("@type", relation.Type));
-        if (obj == null || obj is DBNull)
+        object existingRelationId = DB.Instance.ExecuteScalar(conn, commandText, DB.Instance.NewDBParameter("@thisId", asset.AssetIdNumeric), DB.Instance.NewDBParameter("@otherId", relation.RelatedAssetId), DB.Instance.NewDBParameter("@type", relation.Type));
+        if (existingRelationId == null || existingRelationId is DBNull)
         {
           switch (relation.Direction)
           {
