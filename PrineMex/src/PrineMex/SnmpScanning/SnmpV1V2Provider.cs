@@ -37,45 +37,45 @@ namespace PrineMex.SnmpScanning
 
             Logger.LogSection(LogSection.SNMP, LogLevel.All, $"Performing an SNMP request. SNMP Version: {Version}, OID's: {string.Join(", ", pdu.VbList.Select(x => x.Oid.ToString()))}");
 
-            var returnedPdu = snmp.Get(this.Version, pdu);
+            var values = snmp.Get(this.Version, pdu);
             // Only a version 1 null result falls back to per-OID requests. Version 2 results, null
             // or not, are returned as they are.
-            if (returnedPdu != null || this.version != SnmpVersion.V1)
+            if (values != null || this.version != SnmpVersion.V1)
             {
-                return returnedPdu;
+                return values;
             }
 
-            bool successFullRequest = false;
+            bool anyAnswered = false;
             //Snmp V1 failed so we fallback on multiple single requests
-            returnedPdu = new Dictionary<Oid, AsnType>();
+            values = new Dictionary<Oid, AsnType>();
             // The clone keeps the original PDU's type and settings, and its list is emptied and
             // refilled with one binding per pass.
-            var newPdu = (Pdu) pdu.Clone();
+            var singleOidPdu = (Pdu) pdu.Clone();
             foreach (Vb vb in pdu)
             {
-                newPdu.VbList.Clear();
-                newPdu.VbList.Add(vb);
+                singleOidPdu.VbList.Clear();
+                singleOidPdu.VbList.Add(vb);
                 Logger.LogSection(LogSection.SNMP, LogLevel.All, $"Performing an SNMP fallback request. SNMP Version: {Version}, OID's: {string.Join(", ", pdu.VbList.Select(x => x.Oid.ToString()))}");
-                var V1Response = snmp.Get(this.Version, newPdu);
-                if (V1Response != null && V1Response.ContainsKey(vb.Oid))
+                var singleResponse = snmp.Get(this.Version, singleOidPdu);
+                if (singleResponse != null && singleResponse.ContainsKey(vb.Oid))
                 {
-                    returnedPdu.Add(vb.Oid, V1Response[vb.Oid]);
-                    successFullRequest = true;
+                    values.Add(vb.Oid, singleResponse[vb.Oid]);
+                    anyAnswered = true;
                 }
                 else
                 {
                     // An OID that gets no answer still gets a key with a null value, so callers
                     // see every requested OID.
-                    returnedPdu.Add(vb.Oid, null);
+                    values.Add(vb.Oid, null);
                 }
             }
 
             // Null is returned only when every single-OID request failed, which matches what the
             // combined request gave.
-            if (!successFullRequest)
+            if (!anyAnswered)
                 return null;
 
-            return returnedPdu;
+            return values;
         }
 
         public override bool Valid
