@@ -298,13 +298,13 @@ namespace PrineMex.Jobs
         /// Returns two empty strings when the row, key or secret is missing, which the caller
         /// treats as unconfigured.
         /// </summary>
-        private (string, string) GetDecryptedKeyAndSecret(TsysWarrantyApiKeyCachedRow gatewayData)
+        private (string, string) GetDecryptedKeyAndSecret(TsysWarrantyApiKeyCachedRow apiKeyRow)
         {
-            if (gatewayData == null || string.IsNullOrEmpty(gatewayData.Key) || string.IsNullOrEmpty(gatewayData.Secret))
+            if (apiKeyRow == null || string.IsNullOrEmpty(apiKeyRow.Key) || string.IsNullOrEmpty(apiKeyRow.Secret))
                 return new("", "");
 
-            var key = _scanConfiguration.CredentialEncryption.DecodePassword(gatewayData.Key, gatewayData.KeyHash);
-            var secret = _scanConfiguration.CredentialEncryption.DecodePassword(gatewayData.Secret, gatewayData.SecretHash);
+            var key = _scanConfiguration.CredentialEncryption.DecodePassword(apiKeyRow.Key, apiKeyRow.KeyHash);
+            var secret = _scanConfiguration.CredentialEncryption.DecodePassword(apiKeyRow.Secret, apiKeyRow.SecretHash);
             return new (key, secret);
         }
     }
