@@ -303,7 +303,7 @@ namespace PrineMex.Jobs
                     var entries = slice as IList<ArpTableEntry> ?? slice.ToList();
 
                     // Batch fetch existing assets by MAC addresses
-                    var macAddresses = entries.Select(db => db.MacAddress).Distinct().ToList();
+                    var macAddresses = entries.Select(entry => entry.MacAddress).Distinct().ToList();
                     var existingAssetsDict = _assetManager.GetAssetsByMacAddresses(macAddresses, context);
 
                     // Separate entries into new vs existing assets
