@@ -36,20 +36,20 @@ namespace PrineMex.Config
             DB.Instance.IsSqlServer = true;
             SqlConnectionStringBuilder sqlBuilder = new(ConfigurationManager.ConnectionStrings["ralvorix"].ConnectionString) { ConnectTimeout = 10 };
 
-            IDbConnection readerDb = DB.Instance.NewDbConnection(sqlBuilder.ConnectionString);
-            DB.Instance.OpenConn(readerDb);
+            IDbConnection connection = DB.Instance.NewDbConnection(sqlBuilder.ConnectionString);
+            DB.Instance.OpenConn(connection);
             try
             {
                // Matching is case-insensitive: both the stored name and the machine name are
                // lowercased.
-               using var server = DB.Instance.ExecuteDataset(readerDb, "SELECT * FROM tsysASServers WHERE LOWER(servername) = @ScanServer", DB.Instance.NewDBParameter("@ScanServer", Environment.MachineName.ToLowerInvariant()));
+               using var serverRows = DB.Instance.ExecuteDataset(connection, "SELECT * FROM tsysASServers WHERE LOWER(servername) = @ScanServer", DB.Instance.NewDBParameter("@ScanServer", Environment.MachineName.ToLowerInvariant()));
                // An empty result throws here and so yields the default port.
-               return Convert.ToInt32(server.Rows[0]["Listenport"]);
+               return Convert.ToInt32(serverRows.Rows[0]["Listenport"]);
             }
             finally
             {
                // Closes the connection whether the query succeeds or throws.
-               DB.Instance.CloseConn(readerDb);
+               DB.Instance.CloseConn(connection);
             }
          }
          catch
