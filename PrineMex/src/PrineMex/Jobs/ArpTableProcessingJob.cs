@@ -19,7 +19,6 @@ using PrineMex.Utilities.Jobs;
 
 using PrineMex.BL;
 using Ralvorix.FeatureToggles;
-using ArpTableProcessingEntry = PrineMex.Domain.Scanning.ArpTableEntry;
 using Domain = PrineMex.Domain;
 
 namespace PrineMex.Jobs
@@ -37,8 +36,8 @@ namespace PrineMex.Jobs
 		private const int MaxBatchSize = 250;
 		private const int MaxQueueSize = 100000;
 
-		private static readonly ConcurrentQueue<ArpTableProcessingEntry> entryQueue =
-			new ConcurrentQueue<ArpTableProcessingEntry>();
+		private static readonly ConcurrentQueue<ArpTableEntry> entryQueue =
+			new ConcurrentQueue<ArpTableEntry>();
 
 		private static readonly ConcurrentDictionary<string, DateTime> processedEntries =
 			new ConcurrentDictionary<string, DateTime>(StringComparer.InvariantCultureIgnoreCase);
@@ -59,7 +58,7 @@ namespace PrineMex.Jobs
 		/// Callers may invoke this from any thread; null or empty lists are ignored. Once the queue
 		/// holds 100,000 entries, the whole call is dropped.
 		/// </summary>
-		public static void QueueArpEntries(List<ArpTableProcessingEntry> entries)
+		public static void QueueArpEntries(List<ArpTableEntry> entries)
 		{
 			if (entries == null || entries.Count == 0)
 			{
@@ -196,8 +195,8 @@ namespace PrineMex.Jobs
 
 					var existingAssetsByIp = GetAssetsByIpAddressesWithEmptyMac(preFilteredEntries, dbContext);
 
-					var entriesToInsert = new List<ArpTableProcessingEntry>();
-					var entriesForMacUpdate = new List<(ArpTableProcessingEntry entry, Domain.Asset asset)>();
+					var entriesToInsert = new List<ArpTableEntry>();
+					var entriesForMacUpdate = new List<(ArpTableEntry entry, Domain.Asset asset)>();
 
 					CategorizeEntries(preFilteredEntries, existingAssetsByMac, existingAssetsByIp, entriesToInsert, entriesForMacUpdate);
 
@@ -214,7 +213,7 @@ namespace PrineMex.Jobs
 		/// Returns only assets that have no MAC, keyed by IP without regard to case; IPs whose
 		/// assets all have a MAC are left out, so their entries fall through to insertion.
 		/// </summary>
-		private Dictionary<string, List<Domain.Asset>> GetAssetsByIpAddressesWithEmptyMac(List<ArpTableProcessingEntry> entries, IDbContext dbContext)
+		private Dictionary<string, List<Domain.Asset>> GetAssetsByIpAddressesWithEmptyMac(List<ArpTableEntry> entries, IDbContext dbContext)
 		{
 			var ipAddresses = entries.Select(e => e.IpAddress).Distinct().ToList();
 
@@ -233,7 +232,7 @@ namespace PrineMex.Jobs
 			return result;
 		}
 
-		private void ProcessEntriesForInsert(IDbContext dbContext, List<ArpTableProcessingEntry> entriesToInsert)
+		private void ProcessEntriesForInsert(IDbContext dbContext, List<ArpTableEntry> entriesToInsert)
 		{
 			if (entriesToInsert.Count == 0)
 			{
@@ -283,7 +282,7 @@ namespace PrineMex.Jobs
 			}
 		}
 
-		private void ProcessEntriesForMacUpdates(IDbContext dbContext, List<(ArpTableProcessingEntry entry, Domain.Asset asset)> entriesForMacUpdate)
+		private void ProcessEntriesForMacUpdates(IDbContext dbContext, List<(ArpTableEntry entry, Domain.Asset asset)> entriesForMacUpdate)
 		{
 			if (entriesForMacUpdate.Count == 0)
 			{
@@ -350,11 +349,11 @@ namespace PrineMex.Jobs
 		}
 
 		private static void CategorizeEntries(
-			List<ArpTableProcessingEntry> entries,
+			List<ArpTableEntry> entries,
 			Dictionary<string, Domain.Asset> existingAssetsByMac,
 			Dictionary<string, List<Domain.Asset>> assetsByIpWithEmptyMac,
-			List<ArpTableProcessingEntry> entriesToInsert,
-			List<(ArpTableProcessingEntry entry, Domain.Asset asset)> entriesForMacUpdate)
+			List<ArpTableEntry> entriesToInsert,
+			List<(ArpTableEntry entry, Domain.Asset asset)> entriesForMacUpdate)
 		{
 			var matchedAssetIds = new HashSet<int>();
 			var processedMacAddresses = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -402,9 +401,9 @@ namespace PrineMex.Jobs
 			}
 		}
 
-		private static List<ArpTableProcessingEntry> DequeueBatch(int batchSize)
+		private static List<ArpTableEntry> DequeueBatch(int batchSize)
 		{
-			var batch = new List<ArpTableProcessingEntry>();
+			var batch = new List<ArpTableEntry>();
 
 			while (batch.Count < batchSize && entryQueue.TryDequeue(out var entry))
 			{
@@ -414,12 +413,12 @@ namespace PrineMex.Jobs
 			return batch;
 		}
 
-		private List<ArpTableProcessingEntry> FilterBlacklistedEntries(List<ArpTableProcessingEntry> entries)
+		private List<ArpTableEntry> FilterBlacklistedEntries(List<ArpTableEntry> entries)
 		{
 			// A blacklisted MAC is never marked as seen, so it is filtered and logged again every
 			// time it is queued.
 			var macAddressBlacklist = scanconfig.MacAddressBlackListFilter;
-			var result = new List<ArpTableProcessingEntry>();
+			var result = new List<ArpTableEntry>();
 
 			foreach (var entry in entries)
 			{
@@ -436,9 +435,9 @@ namespace PrineMex.Jobs
 			return result;
 		}
 
-		private static List<ArpTableProcessingEntry> PrepareEntries(List<ArpTableProcessingEntry> entries)
+		private static List<ArpTableEntry> PrepareEntries(List<ArpTableEntry> entries)
 		{
-			var preparedEntries = new List<ArpTableProcessingEntry>();
+			var preparedEntries = new List<ArpTableEntry>();
 
 			foreach (var entry in entries)
 			{
@@ -457,7 +456,7 @@ namespace PrineMex.Jobs
 			return preparedEntries;
 		}
 
-		private static void LookupHostNamesBatched(List<ArpTableProcessingEntry> entries)
+		private static void LookupHostNamesBatched(List<ArpTableEntry> entries)
 		{
 			var tasks = entries.Select(e => LookupHostNameAsync(e)).ToArray();
 			try
@@ -472,7 +471,7 @@ namespace PrineMex.Jobs
 			}
 		}
 
-		private static async Task LookupHostNameAsync(ArpTableProcessingEntry entry)
+		private static async Task LookupHostNameAsync(ArpTableEntry entry)
 		{
 			try
 			{
@@ -505,7 +504,7 @@ namespace PrineMex.Jobs
 			}
 		}
 
-		private static string GetEntryKey(ArpTableProcessingEntry entry)
+		private static string GetEntryKey(ArpTableEntry entry)
 		{
 			// The key is "MAC:IP"; a pair differing only in letter case maps to the same key
 			// because the dictionary ignores case.
