@@ -486,7 +486,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
 
     private static bool IsAssetTypeExcluded(ScanningAsset asset)
     {
-        if (((IDataCache<int, ITsysAssetTypeExcludeCachedRow>)CacheRegistry.Instance.TsysAssetTypeExclude).GetData((int)asset.AssetType) != null)
+        if (CacheRegistry.Instance.TsysAssetTypeExclude.GetData((int)asset.AssetType) != null)
         {
             return true;
         }
@@ -495,7 +495,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
 
     public bool AssetTypeIsExcluded(AssetTypes e)
     {
-        if (((IDataCache<int, ITsysAssetTypeExcludeCachedRow>)CacheRegistry.Instance.TsysAssetTypeExclude).GetData((int)e) != null)
+        if (CacheRegistry.Instance.TsysAssetTypeExclude.GetData((int)e) != null)
         {
             return true;
         }
@@ -630,7 +630,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
         {
             if (dbContext != null)
             {
-                ((IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         // ARP entries are queued for device discovery only when the feature is on and the table
