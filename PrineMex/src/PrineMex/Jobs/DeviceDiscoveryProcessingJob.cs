@@ -601,7 +601,6 @@ namespace PrineMex.Jobs
                 {
                     foreach (var key in expiredKeys)
                     {
-                        long _;
                         _processedEntries.TryRemove(key, out _);
                     }
 
