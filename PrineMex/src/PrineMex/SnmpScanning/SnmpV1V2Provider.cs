@@ -82,8 +82,7 @@ namespace PrineMex.SnmpScanning
         {
             get
             {
-                var snmp = new SimpleSnmp(ip, port, password){Timeout = Timeout};
-                return snmp.Valid;
+                return new SimpleSnmp(ip, port, password){Timeout = Timeout}.Valid;
             }
         }
 
