@@ -146,7 +146,7 @@ namespace PrineMex.Jobs
 
 			CleanupExpiredProcessedEntries();
 
-			using (var conn = DB.Instance.NewDbConnection(104, nameof(Execute), "C:\\Users\\circleci\\project\\Service\\Jobs\\ArpTableProcessingJob.cs"))
+			using (var conn = DB.Instance.NewDbConnection())
 			{
 				DB.Instance.OpenConn(conn);
 				try
@@ -186,9 +186,7 @@ namespace PrineMex.Jobs
 					continue;
 				}
 
-				using (var dbContext = dbContextFactory.Create(conn, 131,
-					"ProcessArpEntriesBulk",
-					"C:\\Users\\circleci\\project\\Service\\Jobs\\ArpTableProcessingJob.cs"))
+				using (var dbContext = dbContextFactory.Create(conn))
 				{
 					var macAddresses = preFilteredEntries.Select(e => e.MacAddress).Distinct().ToList();
 					var existingAssetsByMac = assetManager.GetAssetsByMacAddresses(macAddresses, dbContext);
