@@ -134,7 +134,7 @@ namespace SnmpSharpNet
             byte[] usm = Ber.Seq(Tag.Sequence, Ber.Octets(engine), Ber.Int(boots), Ber.Int(time),
                 Ber.Octets(param.SecurityName.ToArray()), Ber.Octets(marker), Ber.Octets(salt));
             byte flags = (byte)((auth ? 1 : 0) | (priv ? 2 : 0) | 4);
-            byte[] message = Ber.Seq(Tag.Sequence, Ber.Int(3),
+            byte[] message = Ber.Seq(Tag.Sequence, Ber.Int((int)SnmpVersion.V3),
                 Ber.Seq(Tag.Sequence, Ber.Int(msgId), Ber.Int(MaxMessageSize), Ber.Octets(new[] { flags }), Ber.Int(3)),
                 Ber.Octets(usm), data);
             if (auth)
@@ -159,7 +159,7 @@ namespace SnmpSharpNet
         private static SnmpV3Packet Decode(byte[] answer, int msgId, SecureAgentParameters param, bool discovery)
         {
             var body = new BerReader(answer, 0, answer.Length).Sequence();
-            if (body.Integer() != 3) return null;
+            if (body.Integer() != (int)SnmpVersion.V3) return null;
             var global = body.Sequence();
             if (global.Integer() != msgId) return null;
             global.Integer();
