@@ -565,7 +565,7 @@ internal sealed partial class AssetScanProcessor : IIpScan
                                     {
                                         int? scannedIfIndex = scannedRow["IfIndex"] as int?;
                                         int? storedIfIndex = storedRow["IfIndex"] as int?;
-                                        if (scannedIfIndex.GetValueOrDefault() == storedIfIndex.GetValueOrDefault() & scannedIfIndex.HasValue == storedIfIndex.HasValue && !string.IsNullOrWhiteSpace(storedRow["PortName"] as string))
+                                        if (scannedIfIndex.GetValueOrDefault() == storedIfIndex.GetValueOrDefault() & scannedIfIndex.HasValue == storedIfIndex.HasValue && string.IsNullOrWhiteSpace(scannedRow["PortName"] as string) && !string.IsNullOrWhiteSpace(storedRow["PortName"] as string))
                                         {
                                             scannedRow["PortName"] = storedRow["PortName"];
                                             break;

@@ -48,7 +48,8 @@ namespace Program.Tests.Service
             var agent = new SnmpdAgent(HpOid, "sysName testdevice", "sysContact admin@example", "sysLocation rack1",
                 "override .1.3.6.1.2.1.47.1.1.1.1.13.1 octet_str \"Model X1\"", "override .1.3.6.1.2.1.47.1.1.1.1.11.1 octet_str \"SER123\"",
                 "override .1.3.6.1.2.1.4.22.1.2.1.10.0.0.5 octet_str \"aabbcc\"", "override .1.3.6.1.2.1.4.22.1.4.1.10.0.0.5 integer 3",
-                "override .1.3.6.1.2.1.4.22.1.2.1.10.0.0.6 octet_str \"bbbbbb\"", "override .1.3.6.1.2.1.4.22.1.4.1.10.0.0.6 integer 3");
+                "override .1.3.6.1.2.1.4.22.1.2.1.10.0.0.6 octet_str \"bbbbbb\"", "override .1.3.6.1.2.1.4.22.1.4.1.10.0.0.6 integer 3",
+                "override .1.3.6.1.2.1.31.1.1.1.18.1 octet_str \"uplink-B\"");
             Setting("SnmpPort", agent.Port.ToString());
             Setting("SnmpTimeout", "300");
             var encryption = Get<IScanConfig>().CredentialEncryption;
@@ -114,9 +115,10 @@ namespace Program.Tests.Service
                     Assert.Equal(Sql("SELECT Mac FROM tblAssets"), Sql("SELECT Mac FROM tblAssetMacAddress ORDER BY rowid LIMIT 1"));
                     Assert.NotNull(Sql("SELECT LastScanned FROM tsysIPScanRanges"));
 
-                    // Not due again: nothing changes. Queued for a rescan: scanned again, with the user's model kept and the MAC
-                    // another kind of scan (ARP) found.
+                    // Not due again: nothing changes. Queued for a rescan: scanned again, with the user's model kept, the MAC
+                    // another kind of scan (ARP) found and the port name the device has now.
                     Sql("UPDATE tblAssetCustom SET Contact = 'someone', Model = 'Kept', Modellock = 1");
+                    Sql("UPDATE tblSNMPInfo SET PortName = 'uplink-A' WHERE IfIndex = 1");
                     Sql("INSERT INTO tblAssetMacAddress (AssetID, Mac, FoundByLastScanTypeBitmask) SELECT AssetID, '0A:00:00:00:00:09', 4 FROM tblAssets");
                     Get<IpMasterJob>().Execute(Run);
                     Assert.Equal("someone", Custom("Contact"));
@@ -134,6 +136,7 @@ namespace Program.Tests.Service
             Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tblAssetChangeLog WHERE Field = 'Contact' AND OldValue = 'someone' AND NewValue = 'admin@example'"));
             Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tblAssetChangeLog WHERE Field = 'Model' AND OldValue = 'Kept'"));
             Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tblAssetMacAddress WHERE Mac = '0A:00:00:00:00:09'"));
+            Assert.Equal("uplink-B", Sql("SELECT PortName FROM tblSNMPInfo WHERE IfIndex = 1"));
         }
 
         [Fact]

@@ -93,8 +93,14 @@ namespace Program.Tests.Service
                 Sql("UPDATE tsysWarrantyApiKey SET Triggered = 1");
                 Get<HpWarrantyJob>().Execute(Run);
                 Assert.Equal(1, api.Requests);
+                // The same date a year earlier is another day: the job fetches and counts from zero.
+                Sql("UPDATE tsysWarrantyApiKey SET LastScan = DATEADD(year, -1, GETDATE()), Triggered = 1");
+                Sql("INSERT INTO tblAssetCustom (AssetID, Manufacturer, Serialnumber) VALUES (2, 'HP', 'SN2')");
+                Get<HpWarrantyJob>().Execute(Run);
+                Assert.Equal(2, api.Requests);
             }
             Assert.Contains("HP warranty API request limit (3) reached.", Log());
+            Assert.Equal(1L, Sql("SELECT Requests FROM tsysWarrantyApiKey"));
         }
 
         [Fact]

@@ -291,6 +291,7 @@ namespace PrineMex.Jobs
 			var updatedCount = 0;
 			var errorCount = 0;
 			var macAddresses = new List<Domain.AssetMacAddress>();
+			var processedKeys = new List<string>();
 
 			// A failure while preparing one update is logged and counted; the other updates in the
 			// batch still go ahead.
@@ -312,9 +313,7 @@ namespace PrineMex.Jobs
 					macAddresses.Add(macAddress);
 					assetsToUpdate.Add(tuple.asset);
 
-					// The key is recorded before the bulk save below, so if that save fails, the
-					// entry is still skipped for 12 hours.
-					processedEntries.TryAdd(cacheKey, DateTime.Now);
+					processedKeys.Add(cacheKey);
 
 					updatedCount++;
 				}
@@ -335,6 +334,10 @@ namespace PrineMex.Jobs
 					// fails, the assets keep the new MAC without a matching history row.
 					assetManager.UpdateAndSaveBulk(assetsToUpdate, dbContext);
 					assetManager.InsertAssetMacAddressesBulk(macAddresses, dbContext);
+					foreach (var cacheKey in processedKeys)
+					{
+						processedEntries.TryAdd(cacheKey, DateTime.Now);
+					}
 					Logger.LogSection(LogSection.Agent, LogLevel.Debug,
 						$"Bulk asset updates complete: {updatedCount} updated, {errorCount} errors", LoggingType.ApplicationLog);
 				}

@@ -83,11 +83,8 @@ namespace PrineMex.Jobs
 
             var now = _dateTimeService.GetDatabaseDateTime();
             var apiRequestLimit = ConfigurationReader.GetIntSetting("HpWarrantyApiRequestLimit", 90);
-            // The daily limit compares only day and month, not year, so a last scan on the same
-            // date a year earlier also counts as today.
             if (cacheInfo.LastScan.HasValue
-                && cacheInfo.LastScan.Value.Day == now.Day
-                && cacheInfo.LastScan.Value.Month == now.Month
+                && cacheInfo.LastScan.Value.Date == now.Date
                 && cacheInfo.Requests >= apiRequestLimit)
             {
                 Logger.LogSection(LogSection.WarrantyService, LogLevel.Info, $"HP warranty API request limit ({apiRequestLimit}) reached.", LoggingType.File);
@@ -199,8 +196,7 @@ namespace PrineMex.Jobs
 
                     // Get the current number of requests for today.
                     var currentRequests = cacheInfo.LastScan.HasValue
-                                                      && cacheInfo.LastScan.Value.Day == now.Day
-                                                      && cacheInfo.LastScan.Value.Month == now.Month
+                                                      && cacheInfo.LastScan.Value.Date == now.Date
                                                           ? cacheInfo.Requests!.Value
                                                           : 0;
 

@@ -93,8 +93,7 @@ namespace PrineMex.SnmpScanning
 
             var result = new Dictionary<Oid, AsnType>();
             var guid = Guid.NewGuid();
-            // Unlike Get and Valid, this instance does not get the configured Timeout.
-            var snmp = new SimpleSnmp(ip, port, password);
+            var snmp = new SimpleSnmp(ip, port, password){Timeout = Timeout};
             Logger.LogSection(LogSection.SNMP, LogLevel.All, $"Starting Bulk retrieval for $root {root} with expected size of {expectedSize}. TaskId:{guid}");
             // Need to loop, until the count of elements is bigger or equal to the expected size, or until the new result is bigger than the previous result
             // E.g. a result consisting of multiple dictionaries: getBulk returns {a,b,c,d,e}, getBul(filter on lastest key in the result) returns {f,g}, getBul emptyset (finished) returns {}
