@@ -49,6 +49,15 @@ namespace Program.Tests.Web
         }
 
         [Fact]
+        public void EmptiedListenPortIsPutBackTo9524WithAnAlert()
+        {
+            Assert.Equal("9524 The listen port is a number between 1 and 65535.", Site.RunPageScript(
+                "$('#MainContent_MainContent_Listenport').val('').trigger('change').val() + ' ' + window.said",
+                "$.fn.ready = function (f) { f(); }; $.fn.validate = HideLoading = function () {}; CustomAlert = function (t) { window.said = t; };",
+                Site.Text(_site.Get("Configuration/ServerOptions/", "admin"))));
+        }
+
+        [Fact]
         public void EmptyProxyPasswordKeepsTheStoredOne()
         {
             Post("Configuration/ServerOptions/Default.aspx?server=alpha", Field + "proxyPassword", "secret");
