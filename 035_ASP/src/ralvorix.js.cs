@@ -37,9 +37,8 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "lumn.style.width = \"16px\";\r\n        document.getElementById(\"expander\").style.displ" +
                 "ay = \"block\";\r\n        SetCookie(div, 0);\r\n    }\r\n}\r\n//Return ->\r\n// 0-> equal\r\n// 1-> v" +
                 "1 is larger\r\n// 2-> v2 is larger\r\nfunction version_compare(v1, v2) {\r\n    \r\n    var v" +
-                "1parts = v1.split(\'.\');\r\n    var v2parts = v2.split(\'.\');\r\n    \r\n    if(v1parts.length" +
-                " > v2parts.length) return 1;\r\n    else if(v2parts.length > v1parts.length) return 2;" +
-                "\r\n\r\n    for (var i = 0; i < v1parts.length; ++i) {\r\n        if (v2parts.length == i" +
+                "1parts = v1.split(\'.\');\r\n    var v2parts = v2.split(\'.\');\r\n    \r\n" +
+                "\r\n    for (var i = 0; i < v1parts.length; ++i) {\r\n        if (v2parts.length == i" +
                 ") {\r\n            return 1;\r\n        }\r\n\r\n        if (v1parts[i] == v2parts[i]) {\r\n       " +
                 "     continue;\r\n        }\r\n        else if (parseInt(v1parts[i]) > parseInt(v2parts[i" +
                 "])) {\r\n            return 1;\r\n        }\r\n        else {\r\n            return 2;\r\n       " +
@@ -75,7 +74,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
         writer.Write("images/loading.gif\' />\" +\r\n\r\n                                        \"</div>\"" +
                 ";\r\n            $(\"body\").append(load);\r\n            }else{\r\n            $(\"#loadingD" +
                 "ialog\").show();\r\n            }\r\n\r\n            $.post(object.href, function (data) {\r\n   " +
-                "             //hide loading screen\r\n                $(\"#loadingDialog\").hide();\r\n      " +
+                "             //hide loading screen\r\n                $(\"#loadingDialog\").hide();\r\n                $(\'#Div1.ui-widget-overlay\').remove();\r\n      " +
                 "  \r\n\r\n                var resp = $.parseJSON(data);\r\n\r\n                if (resp.Error" +
                 ") {\r\n                    CustomAlert(\"Error while adding assets to scanningqueue.<br/>\" " +
                 "+ resp.Emsg,\"Error\",\"error\");\r\n                } else if(resp.AddedRows[0][0] == \'0\'" +
@@ -86,8 +85,8 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "f(resp.AddedRows[0].length > 2 && resp.AddedRows[0][2] != \"\") {\r\n                    " +
                 "    text += \"<br/>Some assets could not be added: <br />\" + resp.AddedRows[0][2];\r\n  " +
                 "                  }\r\n                    if (resp.Emsg != \"\") text += \"<br />\"+resp.Em" +
-                "sg;\r\n                    CustomAlert(text,\"\",\"info\");\r\n                    $(\'#Div1.ui" +
-                "-widget-overlay\').remove();\r\n                }\r\n                return false;\r\n           " +
+                "sg;\r\n                    CustomAlert(text,\"\",\"info\");" +
+                "\r\n                }\r\n                return false;\r\n           " +
                 " });\r\n            return false;\r\n        }\r\n        else return false;\r\n    });\r\n}\r\n\r\nfunction" +
                 " askrescanwol(object) {\r\n\r\n    CustomConfirmdialog(\'Do you want to Wake On Lan all a" +
                 "ssets in this report?<br /><br />This function only works if Wake On Lan is enabled on" +
@@ -415,7 +414,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "                  $(\"#DialogLoader\").parent().find(\'button\').removeClass(\"ui-state-dis" +
                 "abled\");\r\n                        $(\"#DialogLoader\").parent().find(\'button\').prop(\"di" +
                 "sabled\", false);\r\n\t\t\t\t\t}\r\n\t\t\t\t}).fail(function (xhr, status, error) {\r\n\t\t\t\t\tsubmit" +
-                "ted = false;\r\n\t\t\t\t\tCustomAlert(xhr.responseText);\r\n                    $(\"#DialogLo" +
+                "ted = false;\r\n\t\t\t\t\t$(\"#DialogLoader .loading\").remove();\r\n\t\t\t\t\tCustomAlert(xhr.responseText);\r\n                    $(\"#DialogLo" +
                 "ader\").parent().find(\'button\').removeClass(\"ui-state-disabled\");\r\n                    " +
                 "$(\"#DialogLoader\").parent().find(\'button\').prop(\"disabled\", false);\r\n\t\t\t\t});\r\n\t\t\t}\r\n\t\t" +
                 "}\r\n    }\r\n}\r\n\r\nfunction SetCaretAtEnd(elem) {\r\n        var elemLen = elem.value.length;" +
@@ -568,7 +567,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "rm input:not(#chksm):not([type=\'checkbox\'])\").each(function() {\r\n                if(!$" +
                 "(this).parent().hasClass(\'aspNetHidden\')  && $(this).attr(\'type\') != \'hidden\' && $(th" +
                 "is).attr(\'id\') != \'hiddendata\'){\r\n                    var addtochksm = true;\r\n           " +
-                "         switch($(\'#DialogLoader\' + window.numberOfAppendDialogs + \' form\').attr(\'id\'" +
+                "         switch($(\'#DialogLoaderAppend\' + window.numberOfAppendDialogs + \' form\').attr(\'id\'" +
                 ")) {\r\n                        case \'frmAddRule\':\r\n                        case \'editrulefrm" +
                 "\':\r\n                            if($(this).attr(\'id\') != \'name\' && $(this).attr(\'id\')" +
                 " != \'conditiontext1\') addtochksm = false;\r\n                            break;\r\n       " +
@@ -699,12 +698,12 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 ")\r\n         return false;\r\n     // create holding div\r\n     var div = base.DOM.cE(\"div\"" +
                 ", { id: this.idAs, className: this.oP.className });\r\n     // create and populate ul\r\n  " +
                 "   var ul = base.DOM.cE(\"ul\", { id: \"as_ul\" });\r\n     // loop throught arr of suggesti" +
-                "ons\r\n     // creating an LI element for each suggestion\r\n     for (var i = 0; i < arr" +
+                "ons\r\n     // creating an LI element for each suggestion\r\n     var sInp = htmlEncode(this.sInp);\r\n     for (var i = 0; i < arr" +
                 ".length; i++) {\r\n         // format output with the input enclosed in a EM element\r\n    " +
-                "     // (as HTML, not DOM)\r\n         var val = htmlEncode(arr[i].value);\r\n          th" +
-                "is.sInp = htmlEncode(this.sInp);\r\n         var st = val.toLowerCase().indexOf(this.sInp" +
+                "     // (as HTML, not DOM)\r\n         var val = htmlEncode(arr[i].value);" +
+                "\r\n         var st = val.toLowerCase().indexOf(sInp" +
                 ".toLowerCase());\r\n      \r\n         var output = val.substring(0, st) + \"<em>\" + val.su" +
-                "bstring(st, st + this.sInp.length) + \"</em>\" + val.substring(st + this.sInp.length);\r\n" +
+                "bstring(st, st + sInp.length) + \"</em>\" + val.substring(st + sInp.length);\r\n" +
                 "         var span = base.DOM.cE(\"span\", {}, output, true);\r\n         if (arr[i].info =" +
                 "= \"\") {\r\n             arr[i].info = \" \"; //Don\'t eliminate empty row to make the\r\n   " +
                 "          // row height same\r\n         }\r\n         if (arr[i].info != \"\") {\r\n          " +
@@ -714,7 +713,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 " var a = base.DOM.cE(\'a\', { href: \'");
         writer.Write(Convert.ToString(LS.General.PathPrefix()));
         writer.Write("goto.aspx?s=\' + (arr[i].s === undefined ? \'\' : arr[i].s) + \'&t=\' + (arr[i].t " +
-                "=== undefined ? \'\' : arr[i].t) + \'&l=\' + (arr[i].name === undefined ? \'\' : arr[i].name" +
+                "=== undefined ? \'\' : arr[i].t) + \'&l=\' + (arr[i].l === undefined ? \'\' : arr[i].l" +
                 ") });\r\n         var iDiv = base.DOM.cE(\"div\", { className: \"image\" });\r\n         iDiv" +
                 ".style.backgroundImage = \"url(\'\" + this.oP.imageBase + arr[i].image + \"\')\";\r\n         /" +
                 "/CustomAlert(\"url(\'\" + this.oP.imageBase + arr[i].image + \"\')\");\r\n         var rDiv =" +
@@ -1172,7 +1171,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "     return \'<a target=\"_blank\" href=\"http://twitter.com/search?q=\' + m.replace(\'#\',\'\')" +
                 " + \'\">\' + m + \"</a>\";\r\n            });\r\n        };\r\n\r\n        String.prototype.linki" +
                 "fy = function(){\r\n            return this.replace(/[A-Za-z]+:\\/\\/[A-Za-z0-9-_]+\\.[A-Za" +
-                "-z0-9-_:%&\\?\\/.=]+/, function(m) {\r\n               var l = \'<a target=\"_blank\" href=\"\'+" +
+                "-z0-9-_:%&\\?\\/.=]+/g, function(m) {\r\n               var l = \'<a target=\"_blank\" href=\"\'+" +
                 "m+\'\">\' + m + \"</a>\";\r\n                return l;\r\n            });\r\n        };\r\n\r\n        " +
                 "String.prototype.atify = function() {\r\n            return this.replace(/@[\\w]+/g, func" +
                 "tion(m) {\r\n                return \'<a target=\"_blank\" href=\"http://www.twitter.com/\' +" +
@@ -1277,7 +1276,7 @@ public partial class js_ralvorix_js_aspx : System.Web.UI.Page, System.Web.Sessio
                 "nlineattachments).val(window.inlineattachmentteller);\r\n\r\n            $.post(\'");
         writer.Write(Convert.ToString(LS.General.PathPrefix()));
         writer.Write("helpdesk/HelpdeskActions.aspx?action=geticon\', {file:file.name, teller:wind" +
-                "ow.inlineattachmentteller++}, function(data) {\r\n                data = JSON.parse(da" +
+                "ow.inlineattachmentteller}, function(data) {\r\n                data = JSON.parse(da" +
                 "ta);\r\n                var icon = \'page_white.png\';\r\n                if(!data.Error) {" +
                 "\r\n                    icon = data.Emsg;\r\n                }\r\n                $(\'#\' + text" +
                 "areaid).closest(\'form\').find(\'.MultiFile-list\').find(\'#inlineattachment\' + data.AddedR" +

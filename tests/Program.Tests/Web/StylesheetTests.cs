@@ -60,6 +60,15 @@ namespace Program.Tests.Web
         }
 
         [Fact]
+        public void AppendDialogChecksumOfAnAgentFormTakesOnlyNameAndEmail()
+        {
+            Assert.Equal("4333333333", Site.RunPageScript(
+                "$.fn.load = function (url, data, done) { this.html('<form id=\"addagentfrm\"><input id=\"name\" value=\"A\"><input id=\"phone\" value=\"B\"></form>'); done(); };" +
+                " StandardAppendDialog('a.aspx'); $('#phone').trigger('focusout'); $('#chksm').val()",
+                Site.Text(_site.Get("js/ralvorix.js.aspx", "light"))));
+        }
+
+        [Fact]
         public void QueryStringSwitchesTheMasterSheets()
         {
             Assert.Contains("#hdlogo", Site.Text(_site.Get("css/Client.master.css.aspx?customheader=1", "light")));
