@@ -1037,10 +1037,8 @@ namespace ASP {
             @__w.Write("px;\r\n        margin-top: ");
             
             #line 169 "C:\LSScans\Widgets\Chart.aspx"
-            // This pulls larger legend swatches up a little. Font size 12 gives 7 - 3 = 4 px. If
-            // LegendFontSize is an integer, the division truncates before the Round call: 13 / 4
-            // gives 3, not 3.25.
-            @__w.Write(HttpUtility.HtmlEncode(7 - Math.Round((double)(ViewModel.LegendFontSize / 4))));
+            // This pulls larger legend swatches up a little. Font size 12 gives 7 - 3 = 4 px.
+            @__w.Write(HttpUtility.HtmlEncode(7 - Math.Round((double)(ViewModel.LegendFontSize / 4.0))));
             
             #line default
             #line hidden
@@ -1177,7 +1175,7 @@ namespace ASP {
             @__w.Write(" - ");
             
             #line 198 "C:\LSScans\Widgets\Chart.aspx"
-            @__w.Write(HttpUtility.HtmlEncode(ViewModel.Data.Columns[col].ColumnName));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(ViewModel.Data.Columns[col].ColumnName));
             
             #line default
             #line hidden
@@ -1234,7 +1232,7 @@ namespace ASP {
             // A pie or doughnut chart emits a single dataset, so only the name of column 1 becomes
             // its label, even when more value columns feed the slices. This reads Columns[1], so
             // the table needs at least two columns here.
-            @__w.Write(HttpUtility.HtmlEncode(ViewModel.Data.Columns[1].ColumnName));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(ViewModel.Data.Columns[1].ColumnName));
             
             #line default
             #line hidden
@@ -1251,7 +1249,7 @@ namespace ASP {
             @__w.Write("\r\n                            {\r\n                                label: \'");
             
             #line 218 "C:\LSScans\Widgets\Chart.aspx"
-            @__w.Write(HttpUtility.HtmlEncode(ViewModel.Data.Columns[col].ColumnName));
+            @__w.Write(HttpUtility.JavaScriptStringEncode(ViewModel.Data.Columns[col].ColumnName));
             
             #line default
             #line hidden
@@ -1499,13 +1497,13 @@ namespace ASP {
             #line default
             #line hidden
             // Each slice shows its share of the first dataset's total, to two decimals. Shares
-            // under 5% stay blank, so with values 1 and 99 only "99.00%" is shown. Values parseInt
+            // under 5% stay blank, so with values 1 and 99 only "99.00%" is shown. Values parseFloat
             // cannot read count as 0 in the sum.
             @__w.Write("\r\n                    plugins: {\r\n                        datalabels: {\r\n      " +
                     "                      formatter: (value, ctx) => {\r\n                              " +
                     "  let sum = 0;\r\n                                let dataArr = ctx.chart.data.datas" +
                     "ets[0].data;\r\n                                dataArr.map(data => {\r\n           " +
-                    "                         sum += parseInt(data) || 0;\r\n                             " +
+                    "                         sum += parseFloat(data) || 0;\r\n                             " +
                     "   });\r\n                                let percentage = (value * 100 / sum).toFi" +
                     "xed(2);\r\n                                return percentage >= 5 ? (percentage + \"%" +
                     "\") : \'\';\r\n                            },\r\n                            color: \'#f" +
@@ -1555,7 +1553,7 @@ namespace ASP {
             #line hidden
             @__w.Write(" label\', function () {\r\n            var prev = $(this).prev();\r\n            if (p" +
                     "rev.attr(\'type\') == \'radio\' || prev.attr(\'type\') == \'checkbox\') {\r\n             " +
-                    "   prev.trigger(\'click\');\r\n            }\r\n        });\r\n    });\r\n</script>\r\n");
+                    "   prev.trigger(\'click\');\r\n            }\r\n            return false;\r\n        });\r\n    });\r\n</script>\r\n");
             
             #line 350 "C:\LSScans\Widgets\Chart.aspx"
              } 

@@ -52,6 +52,15 @@ namespace Program.Tests.Web
         }
 
         [Fact]
+        public void PieChartLabelsShowTheSharesOfDecimalValues()
+        {
+            var id = _site.Sql("INSERT INTO tsysReports (ReportTitle, ReportQuery) VALUES ('Shares', @p0); SELECT last_insert_rowid()", "SELECT 'a', 2.5 UNION ALL SELECT 'b', 4.5").ToString();
+            var html = Site.Text(_site.Post("Widgets/Chart.aspx?TabControlID=c2", new Dictionary<string, string> { ["charttype"] = "pie", ["report"] = id }, "viewer"));
+            Assert.Equal("35.71%|64.29%", Site.RunPageScript("config.data.datasets[0].data.map(v => config.options.plugins.datalabels.formatter(v, { chart: config })).join('|')",
+                "var graphLineColors, ChartDataLabels, htmlLegendPlugin; $.fn.ready = f => f(); function Chart(ctx, c) { window.config = c; }", html));
+        }
+
+        [Fact]
         public void ScanStatusWidgetShowsTheQueueAndTheDiskFromTheDatabase()
         {
             _site.Sql("INSERT INTO tsysASServers (Servername, LastSeen, DiskSize, DiskFree) VALUES ('scan1', datetime('now', 'localtime'), @p0, @p1)", 100L << 30, 5L << 30);
