@@ -454,7 +454,7 @@ namespace ASP
             $('#SMTPport').val('587');
             break;
         }
-        $('#ssl2').val(1);
+        $('#ssl2').prop('checked', true);
         $('#standardconfig2').hide();
         if (!$('#authentication2').prop('checked')) $('#authentication2').trigger('click');
     });
@@ -886,7 +886,7 @@ namespace ASP
             $(this).prop(""checked"", true);
         }
 
-        if ($(""#protocol4"").val() == 4) {
+        if ($(""#protocol4"").val() == 3) {
             $('#graphEndpointOutgoingEdit').val('1').trigger(""change"");
         }
         if ($(this).prop('checked')) {
@@ -1070,7 +1070,7 @@ namespace ASP
             $('#SMTPport2').val('587');
             break;
         }
-        $('#ssl4').val(1);
+        $('#ssl4').prop('checked', true);
         $('#standardconfig2').hide();
         if (!$('#authentication4').prop('checked')) $('#authentication4').trigger('click');
     });

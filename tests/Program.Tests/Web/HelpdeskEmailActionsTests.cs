@@ -104,6 +104,14 @@ namespace Program.Tests.Web
         }
 
         [Fact]
+        public void GraphOutgoingPresetTicksSslAndResetsTheEndpoint()
+        {
+            var id = Sql("INSERT INTO htblemailaccounts (address, protocol, protocoloutgoing, authenticationoutgoing, graphendpointoutgoing) VALUES ('gov@example.com', 2, 1, 0, 2); SELECT last_insert_rowid()");
+            foreach (var action in new[] { "addemailaccount", "editemailaccount&id=" + id })
+                Assert.Equal("1 true", Site.RunPageScript("$('#standardconfig2 li[data-id=4]').click(); $('[id^=graphEndpointOutgoing]').val() + ' ' + $('#ssl2, #ssl4').prop('checked')", page: Get(action)));
+        }
+
+        [Fact]
         public void TemplateTakesItsStatesOutOfUnfilledStates()
         {
             Assert.Contains("[\"2\",\"Open\",\"#f00\"]", Get("unfilledstates&art=3"));
