@@ -132,11 +132,11 @@ namespace ASP {
                     "  font-family: \'Inter\';\r\n    font-style: normal;\r\n    font-weight: 400;\r\n    font-s" +
                     "ize: 12px;\r\n    line-height: 150%;\r\n    display: flex;\r\n    align-items: center;\r\n  " +
                     "  text-align: center;\r\n    font-feature-settings: \'salt\' on;\r\n    color: light-dark(va" +
-                    "r(-globabl-dark-0), var(--global-white-100));\r\n    flex: none;\r\n    order: 1;\r\n    fle" +
+                    "r(--global-dark-0), var(--global-white-100));\r\n    flex: none;\r\n    order: 1;\r\n    fle" +
                     "x-grow: 0;\r\n    margin: 3px 10px 0px 4px;\r\n}\r\n\r\n/* License message */\r\n\r\n#TrialMessage {\r\n" +
                     "    position: static;\r\n    height: 12px;\r\n    font-family: \'Inter\';\r\n    font-style" +
                     ": normal;\r\n    font-weight: 400;\r\n    font-size: 12px;\r\n    line-height: 100%;\r\n    f" +
-                    "ont-feature-settings: \'salt\' on;\r\n    color: light-dark(var(-globabl-dark-0), #F7F7F7);\r" +
+                    "ont-feature-settings: \'salt\' on;\r\n    color: light-dark(var(--global-dark-0), #F7F7F7);\r" +
                     "\n    flex: none;\r\n    order: 2;\r\n    flex-grow: 0;\r\n    width: auto;\r\n    white-space" +
                     ": nowrap;\r\n    margin-right: 16px;\r\n}\r\n\r\n#TrialMessage table {\r\n    ");
             

@@ -249,7 +249,7 @@ __w.Write("images/search12.png\') no-repeat scroll left 10px center;\r\n    ");
  } 
 __w.Write("\r\n}\r\n\r\n.menubox .navbar-search::placeholder {\r\n    color: light-dark(var(--globa" +
 "l-neutral-60), #dddddd);\r\n}\r\n\r\n.menubox .navbar-search:hover::placeholder {\r\n    co" +
-"lor: light-dark(var(--global-white-100), var(--global-neutral-90));\r\n}\r\n\r\n.menubox ." +
+"lor: light-dark(var(--global-neutral-90), var(--global-white-100));\r\n}\r\n\r\n.menubox ." +
 "navbar-search:focus::placeholder {\r\n    color: light-dark(var(--global-neutral-100), #" +
 "dddddd);\r\n}\r\n\r\n.left-navbar-column .navbar-search {\r\n    margin-bottom: 0px;\r\n}\r\n\r" +
 "\n.navbar-search-label {\r\n    display: none;\r\n    padding: 3px 5px;\r\n    color: lig" +

@@ -195,7 +195,7 @@ namespace ASP {
                     "    color: light-dark(var(--global-red-100), var(--global-red-90));\r\n" +
                     "    padding-left: 15px;\r\n    padding-top: 15px;   \r\n}\r\n\r\n" +
                     "#insertemplatespan a\r\n{\r\n    display: block;\r\n    float: left;\r\n" +
-                    "    background: light-dark(#F2F2F2, var(--global-neutra-60)); \r\n" +
+                    "    background: light-dark(#F2F2F2, var(--global-neutral-60)); \r\n" +
                     "    padding-top: 5px;\r\n\tcolor:black;\r\n}\r\n" +
                     "        \r\n#userdataleft ul\r\n{\r\n    list-style: none;\r\n    padding-left:" +
                     " 0px;\r\n    margin-top: 0px;\r\n}\r\n#userdataleft ul li\r\n{\r\n    width: 195px;\r\n    tex" +

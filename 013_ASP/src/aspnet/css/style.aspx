@@ -2481,7 +2481,7 @@ a.bluebtn:hover {
 
 .btn:hover, .btn:active, .btn.active, .btn.disabled, .btn[disabled] {
     background-color: light-dark(#E6E6E6, var(--global-dark-40));
-    color: light-dark(var(--global-nutral-10), var(--global-white-60));
+    color: light-dark(var(--global-neutral-10), var(--global-white-60));
 }
 .btn:active, .btn.active {
 }
@@ -2505,7 +2505,7 @@ a.bluebtn:hover {
     outline: 0 none;
 }
 .btn.disabled, .btn[disabled] {
-    color: light-dark(var(--global-nutral-10), var(--global-white-60));
+    color: light-dark(var(--global-neutral-10), var(--global-white-60));
     background-color: light-dark(#E6E6E6, var(--global-dark-40));
     background-image: none;
     box-shadow: none;
