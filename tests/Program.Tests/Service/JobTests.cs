@@ -122,6 +122,26 @@ namespace Program.Tests.Service
             Assert.True(Task.WaitAll(tasks.ToArray(), 5000));
             Assert.Equal(2, most);
             Assert.True(SpinWait.SpinUntil(() => Get<IScanConfig>().DeploymentThreads == 0, 5000));
+
+            // Tasks added from several threads while others finish: the count still ends at 0 and the limit holds.
+            var more = new System.Collections.Concurrent.ConcurrentBag<Task>();
+            Parallel.For(0, 8, _ =>
+            {
+                for (int i = 0; i < 1000; i++)
+                {
+                    var t = new Task(() =>
+                    {
+                        var now = Interlocked.Increment(ref running);
+                        lock (handler) most = Math.Max(most, now);
+                        Interlocked.Decrement(ref running);
+                    });
+                    more.Add(t);
+                    handler.AddTask(t);
+                }
+            });
+            Assert.True(Task.WaitAll(more.ToArray(), 30000));
+            Assert.True(SpinWait.SpinUntil(() => Get<IScanConfig>().DeploymentThreads == 0, 5000));
+            Assert.Equal(2, most);
         }
 
         [Fact]

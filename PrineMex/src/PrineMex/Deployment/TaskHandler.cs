@@ -61,9 +61,9 @@ namespace PrineMex.Deployment
 			lock (lockObject) {
 				ScanConfig.DeploymentThreads--;
 
+				//start next thread if available
+				CheckQueue();
 			}
-			//start next thread if available
-			CheckQueue();
 
 		}
 	}
